@@ -1,0 +1,8 @@
+namespace AS
+{
+    public enum LanguageType
+    {
+        Chinese = 0,
+        English = 1,
+    }
+}

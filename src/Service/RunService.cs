@@ -1,0 +1,26 @@
+using AS.Logger;
+using AS.Model;
+using AS.Model.Biz;
+using AS.TaskFlow;
+using AS.Util;
+using AS.Util.Biz;
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+namespace AS.Service
+{
+    internal interface IRunService
+    {
+        Run GetById(int protocolRunId);
+
+        Run Create(int protocolId, User creator, int startStepId, List<int> runStepIds, int sampleNumber, string sampleInfo);
+
+        void FinishedRun(int protocolRunId);
+
+        List<Run> Search(User user, string protocolName, string creatorName, int startDate, int endingDate);
+
+        int DeleteRunReport(List<int> runIds);
+
+        void CreateReport(Run protocolRun);
+    }
+}
