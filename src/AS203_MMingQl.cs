@@ -366,7 +366,6 @@ namespace AS.Hardware
         public static partial class AUCOOLER_Funtion
         {
             //ATSE固件内置器件列表
-            private static Dictionary<UInt32, Au_ALL_Cmp_Name> CodeToAuHardwareInfoList;
             public static Dictionary<UInt32, Au_ALL_Cmp_Name> CodeToAuHardwareInfo
             {
                 get

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Newtonsoft.Json.Linq;
-using static MAgreement_AS203;
-using static MAgreement_AS203.AS203_SYS_;
-using JYKZB = MAgreement_AS203.JYKZB_Funtion;
-using AuCooler = MAgreement_AS203.AUCOOLER_Funtion.AuCooler;
-using FZBFun = MAgreement_AS203.FZB_Funtion;
-using JJBFun = MAgreement_AS203.JJB_Funtion;
-using AS.Consumables;
-using static AS.Hardware.Model;
+using static AS.Hardware.MAgreement_AS203;
+using static AS.Hardware.MAgreement_AS203.AS203_SYS_;
+using JYKZB = AS.Hardware.MAgreement_AS203.JYKZB_Funtion;
+using AuCooler = AS.Hardware.MAgreement_AS203.AUCOOLER_Funtion.AuCooler;
+using FZBFun = AS.Hardware.MAgreement_AS203.FZB_Funtion;
+using JJBFun = AS.Hardware.MAgreement_AS203.JJB_Funtion;
+using AS.Hardware.Model;
 
 namespace AS.Hardware
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
-using System.Windows;
+using System.Windows.Forms;
 
 namespace AS.Hardware
 {

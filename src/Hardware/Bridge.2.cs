@@ -1,8 +1,7 @@
 using AS.Service;
-using AS.Util;
 using Microsoft.Extensions.DependencyInjection;
-using static MAgreement_AS203;
-using static MAgreement_AS203.AS203_SYS_;
+using static AS.Hardware.MAgreement_AS203;
+using static AS.Hardware.MAgreement_AS203.AS203_SYS_;
 using System;
 using System.Linq;
 using System.Text;

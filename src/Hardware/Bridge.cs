@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using AS.Hardware.Model;
-using PelvetixBioenergyTools.Util;
 
 namespace AS.Hardware
 {

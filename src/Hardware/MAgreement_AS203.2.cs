@@ -3,7 +3,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace AS.Hardware
 {

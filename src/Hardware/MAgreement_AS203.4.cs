@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Windows.Interop;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace AS.Hardware
 {

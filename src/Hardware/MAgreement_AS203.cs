@@ -48,16 +48,16 @@ namespace AS.Hardware
             public static extern int X_Yidong_JueDui(
              AS203_SYS_.Work_TD m_TD1_5,
              int Location,
-             int Blocking,
-             bool Yc
+             int Blocking = 0,
+             bool Yc = false
                 );
 
             [DllImport("MAgreement_232.dll", CallingConvention = CallingConvention.Cdecl)]
             public static extern int X_Yidong_XianDui(
              AS203_SYS_.Work_TD m_TD1_5,
              int  Location,
-             int  Blocking,
-             bool Yc
+             int  Blocking = 0,
+             bool Yc = false
                 );
 
             [DllImport("MAgreement_232.dll", CallingConvention = CallingConvention.Cdecl)]
@@ -258,8 +258,8 @@ namespace AS.Hardware
             public static extern int YYQ_XiYie_XianDui(
              AS203_SYS_.Work_TD m_TD1_5,
              int Location,
-             int Blocking,
-             bool Yc
+             int Blocking = 0,
+             bool Yc = false
                 );
 
             [DllImport("MAgreement_232.dll", CallingConvention = CallingConvention.Cdecl)]
@@ -294,8 +294,8 @@ namespace AS.Hardware
             public static extern int YYQ_ZhuYie_XianDui(
              AS203_SYS_.Work_TD m_TD1_5,
              int Location,
-             int Blocking,
-             bool Yc
+             int Blocking = 0,
+             bool Yc = false
                 );
 
             [DllImport("MAgreement_232.dll", CallingConvention = CallingConvention.Cdecl)]
@@ -790,6 +790,20 @@ namespace AS.Hardware
 
             [DllImport("MAgreement_232.dll", CallingConvention = CallingConvention.Cdecl)]
             public static extern int YYQ2Qy_TMC_Get_Cover(AS203_SYS_.Work_TD m_TD1_5);
+
+            #region 快捷指令
+            public static int YYQ2Qy1_Test_DS(int m_Ds_Loc, int m_Ds_Sd, int m_Ds_Jsd)
+            {//200中途延时，800测试延时
+                if (YYQ2Qy_New_QY_JC_DS(AS203_SYS_.Work_TD.TD1) == -999) return -999;//终止压差检测
+                Thread.Sleep(200);
+                YYQ2Qy_SetSpeed_level(AS203_SYS_.Work_TD.TD1, 6, m_Ds_Sd, m_Ds_Jsd);
+                if (YYQ2Qy_XiYie_XianDui(AS203_SYS_.Work_TD.TD1, m_Ds_Loc, 0, true) == -999) return -999;//限定位移动
+                Thread.Sleep(200);
+                if (YYQ2Qy_ZX_YC() == -999) return -999;
+                Thread.Sleep(800);
+                return YYQ2Qy_Get_QY_Result(AS203_SYS_.Work_TD.TD1);//获取一对一检测结果
+            }
+            #endregion
         }
 
 

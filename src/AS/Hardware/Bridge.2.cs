@@ -1,5 +1,5 @@
 using System;
-using static MAgreement_AS203;
+using static AS.Hardware.MAgreement_AS203;
 using System.Net.NetworkInformation;
 using System.Linq;
 using System.Threading;
@@ -509,6 +509,11 @@ namespace AS.Hardware
         /// <param name="reportError">是否报告错误</param>
         /// <param name="retryCount">重试次数</param>
         /// <returns>操作结果</returns>
+        private int Run(Func<int> func, HardwareType hardwareType, string actionName = null, bool isLog = true, bool reportError = true, int retryCount = 1)
+        {
+            return Run<int>(func, hardwareType, actionName, isLog, reportError, retryCount);
+        }
+
         private int Run<T>(Func<int> func, HardwareType hardwareType, string actionName = null, bool isLog = true, bool reportError = true, int retryCount = 1)
         {
             retryCount = 1;

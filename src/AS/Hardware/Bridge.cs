@@ -1,5 +1,4 @@
 using AS.Hardware.Model;
-using Models;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -66,7 +65,7 @@ namespace AS.Hardware
             tz2z.Join();
             tys1.Join();
 
-            return ExecResult.success(null);
+            return success(null);
 
         }
         public ExecResult YYQ1_YYQ2_ZHUYE_MOVE(int volumeYYQ1, int volumeYYQ2, int yyqSpeed, float distanceYYQ1, float distanceYYQ2, int accelerateSpeed = 600, int xiyeAccelerateSpeed = 1000)
@@ -117,7 +116,7 @@ namespace AS.Hardware
             tz2z.Join();
             tys1.Join();
 
-            return ExecResult.success(null);
+            return success(null);
         }
         public int HSB_SPDJ_MOVE(int value, bool moveRight)
         {
@@ -213,11 +212,11 @@ namespace AS.Hardware
             var idx = GetHardwareId(HardwareType.HSB);
             if (idx == -1)
             {
-                return ExecResult.error("核酸板未连接");
+                return error("核酸板未连接");
             }
             else if (MAgreement_AS203.AS203_HandWare.ElementAt(idx).TD.m_HSB_Data2.Step_SetOK != 1)
             {
-                return ExecResult.error("核酸板运行之前需要先进行参数设置!");
+                return error("核酸板运行之前需要先进行参数设置!");
             }
             int exec_result = 0;
             var t = new Thread(() =>
@@ -225,7 +224,7 @@ namespace AS.Hardware
                 exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Run(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, 0x00); }), HardwareType.HSB, "核酸板运行", true, true);
             });
             t.Start();
-            return ExecResult.success(null);
+            return success(null);
         }
         /// <summary>
         /// 核酸板移动到校准孔
@@ -237,18 +236,18 @@ namespace AS.Hardware
             var idx = GetHardwareId(HardwareType.HSB);
             if (idx == -1)
             {
-                return ExecResult.error("核酸板未连接");
+                return error("核酸板未连接");
             }
             var exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Yddjzkw(MAgreement_AS203.AS203_SYS_.Work_TD.TD1); }), HardwareType.HSB, "核酸板移动到校准孔", true, true);
             if (exec_result < 0)
             {
-                return ExecResult.error("核酸板移动到校准孔失败，返回:" + exec_result);
+                return error("核酸板移动到校准孔失败，返回:" + exec_result);
             }
             else if (MAgreement_AS203.AS203_HandWare.ElementAt(idx).TD.m_HSB_Data.YDDJZKW_OK == 1)
             {
-                return ExecResult.success(null);
+                return success(null);
             }
-            return ExecResult.error("核酸板移动到校准孔位失败!");
+            return error("核酸板移动到校准孔位失败!");
         }
         /// <summary>
         /// 核酸板暂停
@@ -260,14 +259,14 @@ namespace AS.Hardware
             var idx = GetHardwareId(HardwareType.HSB);
             if (idx == -1)
             {
-                return ExecResult.error("核酸板未连接");
+                return error("核酸板未连接");
             }
             var exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Pause(MAgreement_AS203.AS203_SYS_.Work_TD.TD1); }), HardwareType.HSB, "核酸板暂停", true, true);
             if (exec_result < 0)
             {
-                return ExecResult.error("核酸板暂停失败，返回:" + exec_result);
+                return error("核酸板暂停失败，返回:" + exec_result);
             }
-            return ExecResult.success(null);
+            return success(null);
         }
         /// <summary>
         /// 核酸板继续运行  
@@ -279,14 +278,14 @@ namespace AS.Hardware
             var idx = GetHardwareId(HardwareType.HSB);
             if (idx == -1)
             {
-                return ExecResult.error("核酸板未连接");
+                return error("核酸板未连接");
             }
             var exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Recall(MAgreement_AS203.AS203_SYS_.Work_TD.TD1); }), HardwareType.HSB, "核酸板继续运行", true, true);
             if (exec_result < 0)
             {
-                return ExecResult.error("核酸板继续运行失败，返回:" + exec_result);
+                return error("核酸板继续运行失败，返回:" + exec_result);
             }
-            return ExecResult.success(null);
+            return success(null);
         }
         public ExecResult HSBStop(byte flag = 0)
         {
@@ -295,14 +294,14 @@ namespace AS.Hardware
             var idx = GetHardwareId(HardwareType.HSB);
             if (idx == -1)
             {
-                return ExecResult.error("核酸板未连接");
+                return error("核酸板未连接");
             }
             var exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Stop(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, flag); }), HardwareType.HSB, $"核酸板停止运行 params: flag:{flag}", true, true);
             if (exec_result < 0)
             {
-                return ExecResult.error("核酸板停止运行失败，返回:" + exec_result);
+                return error("核酸板停止运行失败，返回:" + exec_result);
             }
-            return ExecResult.success(null);
+            return success(null);
         }
         /// <summary>
         /// 核酸板参数设置
@@ -327,28 +326,28 @@ namespace AS.Hardware
             var idx = GetHardwareId(HardwareType.HSB);
             if (idx == -1)
             {
-                return ExecResult.error("核酸板未连接");
+                return error("核酸板未连接");
             }
             var exec_result = 0;
             exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Cs_Step1(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, holePosition, volumeHeight, 0x00); }), HardwareType.HSB, $"下发孔位信息 params: hole_position: {holePosition} volume_height:{volumeHeight}", true, true);
             if (exec_result < 0)
             {
-                return ExecResult.error("下发孔位信息失败");
+                return error("下发孔位信息失败");
             }
             exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Cs_Step2(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, mixTime, mixSpeed, mixRange, mixPosition); }), HardwareType.HSB, $"下发混合信息 params: mix_time:{mixTime} mix_speed:{mixSpeed} mix_range:{mixRange} mix_position:{mixPosition}", true, true);
             if (exec_result < 0)
             {
-                return ExecResult.error("下发混合信息失败");
+                return error("下发混合信息失败");
             }
             exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Cs_Step3(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, xcSgementNumber, xcSegmentTime, xcLiquidTime, cycleNumber); }), HardwareType.HSB, $"下发段信息 params: xc_segment_number:{xcSgementNumber} xc_segment_time:{xcSegmentTime} xc_liquid_time:{xcLiquidTime} cycle_number:{cycleNumber}", true, true);
             if (exec_result < 0)
             {
-                return ExecResult.error("下发段信息失败");
+                return error("下发段信息失败");
             }
             exec_result = Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_Cs_Step4(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, xcSpeed, xcPosition, airingPosition, airingTime); }), HardwareType.HSB, $"下发吸磁信息 params: xc_speed:{xcSpeed} xc_position:{xcPosition} airing_position:{airingPosition} airing_time:{airingTime}", true, true);
             if (exec_result < 0)
             {
-                return ExecResult.error("下发吸磁信息失败");
+                return error("下发吸磁信息失败");
             }
             for (var i = 0; i < 3; i++)
             {
@@ -361,9 +360,9 @@ namespace AS.Hardware
             }
             if (exec_result < 0)
             {
-                return ExecResult.error("参数设置完成指令发送失败:" + exec_result);
+                return error("参数设置完成指令发送失败:" + exec_result);
             }
-            return ExecResult.success(null);
+            return success(null);
         }
         /// <summary>
         /// 核酸板零位校准

@@ -1,4 +1,4 @@
-using MAgreement_AS203;
+using static AS.Hardware.MAgreement_AS203;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using System.Windows;
+using System.Windows.Forms;
 using static AS.Hardware.MAgreement_AS203.AS203_SYS_;
 
 // 203协议1 

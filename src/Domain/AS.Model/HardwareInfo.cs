@@ -89,11 +89,11 @@ namespace AS.Hardware
 
     public interface INotify
     {
-        void OnNotify(Model.Notify notify);
+        void OnNotify(Notify notify);
     }
 
     public interface IExecNotify : INotify
     {
-        void OnHardwareUpdate(List<Model.Info> hardwareInfos, int onlineCount, int salfCount);
+        void OnHardwareUpdate(List<Info> hardwareInfos, int onlineCount, int salfCount);
     }
 }

@@ -1,4 +1,3 @@
-using AS.Class;
 using AS.Hardware;
 using System.Runtime.InteropServices;
 using static AS.Hardware.MAgreement_AS203.AS203_SYS_;

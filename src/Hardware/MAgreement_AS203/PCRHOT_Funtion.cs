@@ -1,4 +1,3 @@
-using AS.Class;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

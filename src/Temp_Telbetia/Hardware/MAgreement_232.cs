@@ -14,7 +14,7 @@ namespace AS.Hardware
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_SetSpeed_level", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z_SetSpeed_level(Work_TD m_TD1_5, int SuDu_Level, int SuDu, int JiaSuDu);
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_Format", CallingConvention = CallingConvention.Cdecl)]//Format，Xyz轴复位
-            public static extern int Z_Format(Work_TD m_TD1_5, int SuDu, int JiaSuDu,int Blocking , bool Yc);
+            public static extern int Z_Format(Work_TD m_TD1_5, int SuDu, int JiaSuDu,int Blocking , bool yc);
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_YDJC", CallingConvention = CallingConvention.Cdecl)]//移动静电线圈到当前位置
             public static extern int Z_YDJC(Work_TD m_TD1_5);
 
@@ -23,17 +23,17 @@ namespace AS.Hardware
             public static extern int Z_230Set_TC_Mode(Work_TD m_TD1_5, int m_0_1_2);
 
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_Yidong_JueDui", CallingConvention = CallingConvention.Cdecl)]//移动，绝对位置移动
-            public static extern int Z_Yidong_JueDui(Work_TD m_TD1_5, int Location, int Blocking, bool Yc);
+            public static extern int Z_Yidong_JueDui(Work_TD m_TD1_5, int Location, int Blocking = 0, bool Yc = false);
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_Yidong_XianDui", CallingConvention = CallingConvention.Cdecl)]//移动，相对位置移动
-            public static extern int Z_Yidong_XianDui(Work_TD m_TD1_5, int Location, int Blocking, bool Yc);
+            public static extern int Z_Yidong_XianDui(Work_TD m_TD1_5, int Location, int Blocking = 0, bool Yc = false);
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_Yidong_JueDui_PHSJ", CallingConvention = CallingConvention.Cdecl)]//移动，绝对位置移动
             public static extern int Z_Yidong_JueDui_PHSJ(Work_TD m_TD1_5, int Location, int Blocking, bool Yc);
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_Yidong_XianDui_PHSJ", CallingConvention = CallingConvention.Cdecl)]//移动，相对位置移动
             public static extern int Z_Yidong_XianDui_PHSJ(Work_TD m_TD1_5, int Location, int Blocking, bool Yc);
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_TC_Yidong_JueDui", CallingConvention = CallingConvention.Cdecl)]//移动，绝对位置移动
-            public static extern int Z_TC_Yidong_JueDui(Work_TD m_TD1_5, int Location, int Blocking, bool Yc);
+            public static extern int Z_TC_Yidong_JueDui(Work_TD m_TD1_5, int Location, int Blocking, bool Yc = false);
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_TC_Yidong_XianDui", CallingConvention = CallingConvention.Cdecl)]//移动，相对位置移动
-            public static extern int Z_TC_Yidong_XianDui(Work_TD m_TD1_5, int Location, int Blocking, bool Yc);
+            public static extern int Z_TC_Yidong_XianDui(Work_TD m_TD1_5, int Location, int Blocking, bool Yc = false);
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_ZX_YC", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z_ZX_YC();
             [DllImport("MAgreement_232.dll", EntryPoint = "Z_JZ_FKDJ", CallingConvention = CallingConvention.Cdecl)]

@@ -137,10 +137,10 @@ namespace AS.Hardware
             public static extern int Y_YDJC(AS203_SYS_.Work_TD m_TD1_5);
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
-            public static extern int Y_Yidong_JueDui(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking, bool Yc);
+            public static extern int Y_Yidong_JueDui(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking = 0, bool showInfo = false);
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
-            public static extern int Y_Yidong_XianDui(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking, bool Yc);
+            public static extern int Y_Yidong_XianDui(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking = 0, bool showInfo = false);
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Y_Yidong_JueDui_PHSJ(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking,
@@ -222,7 +222,7 @@ namespace AS.Hardware
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z2Qy_Format(AS203_SYS_.Work_TD m_TD1_5, int SuDu, int JiaSuDu, int Blocking,
-                bool Yc);
+                bool yc);
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z2Qy_YDJC(AS203_SYS_.Work_TD m_TD1_5);
@@ -234,11 +234,11 @@ namespace AS.Hardware
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z2Qy_Yidong_JueDui(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking,
-                bool Yc);
+                bool Yc = false);
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z2Qy_Yidong_XianDui(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking,
-                bool Yc);
+                bool Yc = false);
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z2Qy_Yidong_JueDui_PHSJ(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking,
@@ -250,11 +250,11 @@ namespace AS.Hardware
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z2Qy_TC_Yidong_JueDui(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking,
-                bool Yc);
+                bool Yc = false);
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z2Qy_TC_Yidong_XianDui(AS203_SYS_.Work_TD m_TD1_5, int Location, int Blocking,
-                bool Yc);
+                bool Yc = false);
 
             [DllImport(dllName: "MAgreement_232", CallingConvention = CallingConvention.Cdecl)]
             public static extern int Z2Qy_ZX_YC();

@@ -1,10 +1,5 @@
 using AS.Hardware;
-using AS.Utility;
-using AS.WebSocket;
-using M.Bll;
-using MAgreement_AS203;
-using MAgreement_BririZo;
-using M.HardWare;
+using static AS.Hardware.MAgreement_AS203;
 using System;
 using System.Linq;
 using System.Runtime.ExceptionServices;

@@ -1,5 +1,5 @@
 using AS.Hardware.Model;
-using MAgreement_AS203;
+using static AS.Hardware.MAgreement_AS203;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.Collections.Generic;
@@ -182,7 +182,7 @@ namespace AS.Hardware
                         System.Threading.Thread.Sleep(500);
                         i++;
                         if (i > 1000) i = 1;
-                        if (this.isUSBBroke())
+                        if (isUSBBroke())
                         {
                             break;
                         }
@@ -195,7 +195,7 @@ namespace AS.Hardware
 
                         var index = GetHardwareId(HardwareType.FZB);
 
-                        if (AS203_SYS_.AS203_HandWare[index].TD.m_FZB_Data.m_FZB_SOS_Stop_Stat == 0)
+                        if (AS203_HandWare[index].TD.m_FZB_Data.m_FZB_SOS_Stop_Stat == 0)
                         {
                             break;
                         }
@@ -206,7 +206,7 @@ namespace AS.Hardware
                             break;
                         }
 
-                        foreach (HandWare_Stat stat in AS203_SYS_.AS203_HandWare)
+                        foreach (HandWare_Stat stat in AS203_HandWare)
                         {
                             ulong err_code = stat.TD.m_ERROR_Nub;
                             string hardware_id = Info.GetId(stat);
@@ -310,10 +310,10 @@ namespace AS.Hardware
                         index = GetHardwareId(HardwareType.FZB);
                         if (index > 0 && projectType == ProjectType.AS208)
                         {
-                            byte newState = AS203_SYS_.AS203_HandWare.ElementAt(index).TD.m_FZB_Data.m_FZB_He_Ready;
+                            int newState = AS203_HandWare.ElementAt(index).TD.m_FZB_Data.m_FZB_He_Ready;
                             // 门状态: 0 未开, 1 开
-                            byte doorState = AS203_SYS_.AS203_HandWare.ElementAt(index).TD.m_FZB_Data.m_FZB_Door_OPEN;
-                            byte feiyestate = AS203_SYS_.AS203_HandWare.ElementAt(index).TD.m_FZB_Data.m_FZB_TIP_FULL;
+                            int doorState = AS203_HandWare.ElementAt(index).TD.m_FZB_Data.m_FZB_Door_OPEN;
+                            int feiyestate = AS203_HandWare.ElementAt(index).TD.m_FZB_Data.m_FZB_TIP_FULL;
 
                             if (newState != feihestate)
                             {
@@ -347,7 +347,7 @@ namespace AS.Hardware
                             int idx = GetHardwareId(HardwareType.AUCOOLER);
                             if (idx > 0)
                             {
-                                aucooler1Temperature = AS203_SYS_.AS203_HandWare[idx].TD.m_Au_Data[1].AuCoolerWD_Value;
+                                aucooler1Temperature = AS203_HandWare[idx].TD.m_Au_Data[1].AuCoolerWD_Value;
                                 aucooler1Temperature = Math.Round(aucooler1Temperature, 1);
                                 if (aucooler1Temperature > 3)
                                 {
@@ -669,10 +669,10 @@ namespace AS.Hardware
 
             hardwareBooted = true;
 
-            StopCooler();
+            StopCooler(1);
 
             TriggerNotify((int)TriggerEvent.ON_HARDWARE_BOOTED, "硬件初始化完成", null);
-            System.Windows.MessageBox.Show("初始化完成");
+            System.Windows.Forms.MessageBox.Show("初始化完成");
             return success();
         }
         

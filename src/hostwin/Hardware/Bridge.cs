@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using AS;
-using Nd;
 using AS.Hardware.Model;
 
 namespace AS.Hardware
@@ -22,7 +21,7 @@ namespace AS.Hardware
 
         public int YYQ1_DS()
         {
-            int Result = AS.Hardware.Bridge.Instance.GetHardwareId(AS.Hardware.HardwareType.YYQ1);
+            int Result = AS.Hardware.Bridge.GetHardwareId(AS.Hardware.HardwareType.YYQ1);
             if (Result < 0) return Result;
             AS.Hardware.Bridge.Instance.InitYYQ1(0, 0);
             Run(() => MAgreement_AS203.P_Funtion.YYQ1_Test_DS(100, COMMON_SPEED, 200), HardwareType.YYQ1, "YYQ1堵塞测试");
@@ -32,7 +31,7 @@ namespace AS.Hardware
 
         public int YYQ2Qy_DS()
         {
-            int Result = AS.Hardware.Bridge.Instance.GetHardwareId(AS.Hardware.HardwareType.YYQ2QY1);
+            int Result = AS.Hardware.Bridge.GetHardwareId(AS.Hardware.HardwareType.YYQ2QY1);
             if (Result < 0) return Result;
             AS.Hardware.Bridge.Instance.InitYYQ2Qy(0, 0);
             Run(() => MAgreement_AS203.P2Qy_Funtion.YYQ2Qy1_Test_DS(100, COMMON_SPEED, 200), HardwareType.YYQ2QY1, "YYQ2QY1堵塞测试");
@@ -48,7 +47,7 @@ namespace AS.Hardware
 
         public int YYQ2_DS()
         {
-            int Result = AS.Hardware.Bridge.Instance.GetHardwareId(AS.Hardware.HardwareType.YYQ2);
+            int Result = AS.Hardware.Bridge.GetHardwareId(AS.Hardware.HardwareType.YYQ2);
             if (Result < 0) return Result;
             AS.Hardware.Bridge.Instance.InitYYQ2(0, 0);
             Run(() => MAgreement_AS203.P_Funtion.YYQ2_Test_DS(100, COMMON_SPEED, 200), HardwareType.YYQ2, "YYQ2堵塞测试");
@@ -81,7 +80,7 @@ namespace AS.Hardware
 
         public int YYQ3_DS()
         {
-            int Result = AS.Hardware.Bridge.Instance.GetHardwareId(AS.Hardware.HardwareType.YYQ3);
+            int Result = AS.Hardware.Bridge.GetHardwareId(AS.Hardware.HardwareType.YYQ3);
             if (Result < 0) return Result;
             AS.Hardware.Bridge.Instance.InitYYQ3(0, 0);
             Run(() => MAgreement_AS203.P_Funtion.YYQ3_Test_DS(100, COMMON_SPEED, 200), HardwareType.YYQ3, "YYQ3堵塞测试");

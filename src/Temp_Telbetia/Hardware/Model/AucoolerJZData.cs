@@ -1,4 +1,3 @@
-using AS.Common;
 using AS.Hardware;
 
 namespace AS.Hardware.Model
