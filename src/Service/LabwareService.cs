@@ -1,7 +1,4 @@
-using AS.Logger;
 using AS.Model;
-using AS.Util;
-using AS.Util.Biz;
 using SQLite;
 using System.Collections.Generic;
 

@@ -6,9 +6,10 @@ namespace AS.Hardware
     public static class SZ203
     {
         /// <summary>
-        /// 一般模块的映射块：读取的最大偏移为 849（Fluo1000 校准数据），最后一个字节作校验码
+        /// 一般模块的映射块：读取的最大偏移为 379（整机数据），最后一个字节作校验码；
+        /// PCR16DEV 的 1024 字节块以 UpData_SZ * 2 - 1 为校验位，故不超过 512
         /// </summary>
-        public const int UpData_SZ = 1024;
+        public const int UpData_SZ = 512;
 
         /// <summary>
         /// 扫码模块映射块为 Max_Data_Sz * 11：读取到 7 + 5 * 1065 = 5332
