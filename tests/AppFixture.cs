@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Threading;
+using System.Windows.Forms;
 using WebSocketSharp;
 using Xunit;
 
@@ -23,9 +24,17 @@ namespace AS.Tests
 
         private readonly WebSocket socket;
 
+        /// <summary>The main window, run as App.Main runs it.</summary>
+        public readonly MainWindow Window;
+
         public AppFixture()
         {
             App.Start();
+            var thread = new Thread(() => Application.Run(new MainWindow())) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            SpinWait.SpinUntil(() => MainWindow.Instance != null && MainWindow.Instance.IsHandleCreated, 20000);
+            Window = MainWindow.Instance;
             Http.BaseAddress = new Uri($"http://127.0.0.1:{ASHttpServer.RealPort}");
             socket = new WebSocket($"ws://127.0.0.1:{MessageUtil.RealPort}/");
             socket.OnMessage += (sender, e) =>
@@ -38,13 +47,40 @@ namespace AS.Tests
 
         public JObject Post(string path, params (string, string)[] form)
         {
-            var content = new FormUrlEncodedContent(Array.ConvertAll(form, f => new KeyValuePair<string, string>(f.Item1, f.Item2)));
-            return JObject.Parse(Http.PostAsync(path, content).Result.Content.ReadAsStringAsync().Result);
+            return PostAs(null, path, form);
         }
 
         public JObject Get(string path)
         {
-            return JObject.Parse(Http.GetStringAsync(path).Result);
+            return GetAs(null, path);
+        }
+
+        /// <summary>POST with the Authorization token of a signed-in user.</summary>
+        public JObject PostAs(string token, string path, params (string, string)[] form)
+        {
+            var request = new HttpRequestMessage(HttpMethod.Post, path);
+            request.Content = new FormUrlEncodedContent(Array.ConvertAll(form, f => new KeyValuePair<string, string>(f.Item1, f.Item2)));
+            return Send(request, token);
+        }
+
+        public JObject GetAs(string token, string path)
+        {
+            return Send(new HttpRequestMessage(HttpMethod.Get, path), token);
+        }
+
+        private JObject Send(HttpRequestMessage request, string token)
+        {
+            if (token != null)
+                request.Headers.TryAddWithoutValidation("Authorization", token);
+            return JObject.Parse(Http.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
+        }
+
+        /// <summary>Signs in and answers the token.</summary>
+        public string Login(string username, string password)
+        {
+            var result = Post("/api/user/login", ("username", username), ("password", password), ("remember", "0"));
+            Assert.True((int)result["code"] == 0, (string)result["message"]);
+            return (string)result["data"]["token"];
         }
 
         /// <summary>How many messages have come so far, to wait only for later ones.</summary>

@@ -61,9 +61,16 @@ namespace AS.Tests
         [Fact]
         public void FileCoverSetsTheBridgeAnswer()
         {
-            var result = app.Post("/api/file/cover", ("is_cover", "1"));
-            Assert.Equal(0, (int)result["code"]);
-            Assert.Equal(1, Bridge.Instance.isCover);
+            try
+            {
+                var result = app.Post("/api/file/cover", ("is_cover", "1"));
+                Assert.Equal(0, (int)result["code"]);
+                Assert.Equal(1, Bridge.Instance.isCover);
+            }
+            finally
+            {
+                Bridge.Instance.isCover = (int)DataCoverType.None;
+            }
         }
 
         [Fact]
@@ -82,14 +89,22 @@ namespace AS.Tests
         [Fact]
         public void MainWindowShowsAndClosingItEndsTheProgram()
         {
+            Assert.True((bool)app.Window.Invoke((Func<bool>)(() => app.Window.Visible)));
+            // a second window of the same kind, closed as the user closes the program's
             var window = new Thread(() => Application.Run(new MainWindow()));
             window.SetApartmentState(ApartmentState.STA);
             window.Start();
-            Assert.True(SpinWait.SpinUntil(() => MainWindow.Instance != null && MainWindow.Instance.IsHandleCreated
-                && (bool)MainWindow.Instance.Invoke((Func<bool>)(() => MainWindow.Instance.Visible)), 20000));
-
-            MainWindow.Instance.Exit();
-            Assert.True(window.Join(20000));
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => MainWindow.Instance != app.Window && MainWindow.Instance.IsHandleCreated
+                    && (bool)MainWindow.Instance.Invoke((Func<bool>)(() => MainWindow.Instance.Visible)), 20000));
+                MainWindow.Instance.Exit();
+                Assert.True(window.Join(20000));
+            }
+            finally
+            {
+                MainWindow.Instance = app.Window;
+            }
         }
     }
 }

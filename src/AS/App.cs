@@ -44,10 +44,12 @@ namespace AS
             ServiceCollection services = new ServiceCollection();
             services.AddSingleton<IDB, DB>();
             services.AddSingleton<ISettingService, SettingServiceImpl>();
+            services.AddSingleton<IUserService, UserServiceImpl>();
             ServiceProvider = services.BuildServiceProvider();
 
             ServiceProvider.GetService<IDB>().Init();
             ServiceProvider.GetService<ISettingService>().Init();
+            ServiceProvider.GetService<IUserService>().Init();
 
             ASHttpServer.Start();
             Console.WriteLine($"HTTP: http://127.0.0.1:{ASHttpServer.RealPort}/api");

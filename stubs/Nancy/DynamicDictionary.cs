@@ -8,7 +8,8 @@ using System.Globalization;
 namespace Nancy
 {
     /// <summary>
-    /// Values by name, read by index or as dynamic members; an absent name reads as null, so that `??` gives its fallback.
+    /// Values by name, read by index or as dynamic members; an absent name reads as a value without value,
+    /// which converts to the type's default (as in Nancy, `??` on it keeps it).
     /// </summary>
     public class DynamicDictionary : DynamicObject, IEnumerable<string>
     {
@@ -16,7 +17,7 @@ namespace Nancy
 
         public dynamic this[string name]
         {
-            get { return dictionary.TryGetValue(name, out object value) ? new DynamicDictionaryValue(value) : null; }
+            get { return new DynamicDictionaryValue(dictionary.TryGetValue(name, out object value) ? value : null); }
             set { dictionary[name] = value is DynamicDictionaryValue v ? v.Value : (object)value; }
         }
 

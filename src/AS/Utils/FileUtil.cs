@@ -112,7 +112,7 @@ namespace AS.Utils
         {
             Task.Run(() =>
             {
-                System.Windows.Application.Current.Dispatcher.Invoke(() =>
+                MainWindow.Instance.Invoke((Action)(() =>
                 {
                     string exportRoot = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + U_PATH;
                     directoryName = exportRoot + directoryName + username;
@@ -152,7 +152,7 @@ namespace AS.Utils
                     MessageUtil.SendMessage(new Notify((int)Constant.MessageType.MSG_SUCCESS, "导出成功", null));
                     Bridge.Instance.isCover = -1;
                     bw?.Close();
-                });
+                }));
             });
         }
 
@@ -160,7 +160,7 @@ namespace AS.Utils
         {
             Task.Run(() =>
             {
-                System.Windows.Application.Current.Dispatcher.Invoke(() =>
+                MainWindow.Instance.Invoke((Action)(() =>
                 {
                     string exportRoot = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + U_PATH;
                     directoryName = exportRoot + directoryName + username;
@@ -200,7 +200,7 @@ namespace AS.Utils
                     MessageUtil.SendMessage(new Notify((int)Constant.MessageType.MSG_SUCCESS, "导出成功", null));
                     Bridge.Instance.isCover = -1;
                     bw?.Close();
-                });
+                }));
             });
         }
 
@@ -208,7 +208,7 @@ namespace AS.Utils
         {
             Task.Run(() =>
             {
-                System.Windows.Application.Current.Dispatcher.Invoke(() =>
+                MainWindow.Instance.Invoke((Action)(() =>
                 {
                     string exportRoot = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + U_PATH;
                     directoryName = exportRoot + directoryName;
@@ -248,7 +248,7 @@ namespace AS.Utils
                     MessageUtil.SendMessage(new Notify((int)Constant.MessageType.MSG_SUCCESS, "导出成功", null));
                     Bridge.Instance.isCover = -1;
                     bw?.Close();
-                });
+                }));
             });
         }
 
@@ -256,13 +256,13 @@ namespace AS.Utils
         {
             try
             {
-                if (Bridge.Instance.isCover == 0 && !File.Exists(fileName))
+                if (Bridge.Instance.isCover == 1 && !File.Exists(fileName))
                 {
                     binaryWriter = new BinaryWriter(File.Create(fileName));
                     binaryWriter.Write(content);
                     binaryWriter.Close();
                 }
-                else if (Bridge.Instance.isCover == 1 || Bridge.Instance.isCover == -1)
+                else if (Bridge.Instance.isCover == 0 || Bridge.Instance.isCover == -1)
                 {
                     binaryWriter = new BinaryWriter(File.Create(fileName));
                     binaryWriter.Write(content);
@@ -339,7 +339,7 @@ namespace AS.Utils
         {
             Task.Run(() =>
             {
-                System.Windows.Application.Current.Dispatcher.Invoke(() =>
+                MainWindow.Instance.Invoke((Action)(() =>
                 {
                     OpenFileDialog fileDialog = new OpenFileDialog();
                     fileDialog.Filter = "Protocol|*.cht";
@@ -372,7 +372,7 @@ namespace AS.Utils
                         }
                         MessageUtil.SendMessage(new Notify((int)Constant.MessageType.MSG_FILE_READ, "数据读取成功", GlobalData.Protocols));
                     }
-                });
+                }));
             });
         }
 
@@ -380,7 +380,7 @@ namespace AS.Utils
         {
             Task.Run(() =>
             {
-                System.Windows.Application.Current.Dispatcher.Invoke(() =>
+                MainWindow.Instance.Invoke((Action)(() =>
                 {
                     OpenFileDialog fileDialog = new OpenFileDialog();
                     fileDialog.Filter = "Labware|*.json";
@@ -412,7 +412,7 @@ namespace AS.Utils
                         }
                         MessageUtil.SendMessage(new Notify((int)Constant.MessageType.MSG_FILE_READ, "数据读取成功", GlobalData.Labwares));
                     }
-                });
+                }));
             });
         }
 
@@ -420,7 +420,7 @@ namespace AS.Utils
         {
             Task.Run(() =>
             {
-                System.Windows.Application.Current.Dispatcher.Invoke(() =>
+                MainWindow.Instance.Invoke((Action)(() =>
                 {
                     OpenFileDialog fileDialog = new OpenFileDialog();
                     fileDialog.Filter = "Picture|*.jfif;*.ico;*.gif;*.xbm;*.jpeg;*.jpg;*.png;*.bmp";
@@ -450,7 +450,7 @@ namespace AS.Utils
                         }
                         MessageUtil.SendMessage(new Notify((int)Constant.MessageType.MSG_FILE_READ, "导入成功", null));
                     }
-                });
+                }));
             });
         }
     }
