@@ -58,20 +58,29 @@ namespace AS.Tests
         /// <summary>POST with the Authorization token of a signed-in user.</summary>
         public JObject PostAs(string token, string path, params (string, string)[] form)
         {
-            var request = new HttpRequestMessage(HttpMethod.Post, path);
-            request.Content = new FormUrlEncodedContent(Array.ConvertAll(form, f => new KeyValuePair<string, string>(f.Item1, f.Item2)));
-            return Send(request, token);
+            return Send(HttpMethod.Post, path, token, false, form);
         }
 
         public JObject GetAs(string token, string path)
         {
-            return Send(new HttpRequestMessage(HttpMethod.Get, path), token);
+            return Send(HttpMethod.Get, path, token, false);
         }
 
-        private JObject Send(HttpRequestMessage request, string token)
+        /// <summary>A request with the "Simulate: 1" header that the modules honour.</summary>
+        public JObject Simulated(HttpMethod method, string path, params (string, string)[] form)
         {
+            return Send(method, path, null, true, form);
+        }
+
+        private JObject Send(HttpMethod method, string path, string token, bool simulate, params (string, string)[] form)
+        {
+            var request = new HttpRequestMessage(method, path);
+            if (method == HttpMethod.Post)
+                request.Content = new FormUrlEncodedContent(Array.ConvertAll(form, f => new KeyValuePair<string, string>(f.Item1, f.Item2)));
             if (token != null)
                 request.Headers.TryAddWithoutValidation("Authorization", token);
+            if (simulate)
+                request.Headers.Add("Simulate", "1");
             return JObject.Parse(Http.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
         }
 

@@ -45,11 +45,15 @@ namespace AS
             services.AddSingleton<IDB, DB>();
             services.AddSingleton<ISettingService, SettingServiceImpl>();
             services.AddSingleton<IUserService, UserServiceImpl>();
+            services.AddSingleton<ILabwareService, LabwareServiceImpl>();
+            services.AddSingleton<IWorktableService, WorktableServiceImpl>();
             ServiceProvider = services.BuildServiceProvider();
 
             ServiceProvider.GetService<IDB>().Init();
             ServiceProvider.GetService<ISettingService>().Init();
             ServiceProvider.GetService<IUserService>().Init();
+            ServiceProvider.GetService<ILabwareService>().Init();
+            ServiceProvider.GetService<IWorktableService>().Init();
 
             ASHttpServer.Start();
             Console.WriteLine($"HTTP: http://127.0.0.1:{ASHttpServer.RealPort}/api");

@@ -1,7 +1,6 @@
 using AS.Model;
 using AS.Service;
 using AS.Utils;
-using JWT;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using Nancy;
@@ -166,7 +165,7 @@ namespace AS.Http
                     return Error(-2, "类型不匹配");
                 }
                     
-                List<string> fileNames = GlobalData.Labwares;
+                List<Labware> fileNames = GlobalData.Labwares;
                 return Success(fileNames, "查询该用户下的文件成功");
             });
 

@@ -31,6 +31,8 @@ namespace AS.Http
                 if(string.IsNullOrEmpty(worktablesStr)) return Error(-1, "参数为空");
                 List<Worktable> worktableList = JsonConvert.DeserializeObject<List<Worktable>>(worktablesStr);
                 var group = GetCurrentUser().Group;
+                if (!User.ROLE_FACTORY.Equals(group) && !User.ROLE_ADMIN.Equals(group)) return Error(-2, "没有权限保存工作台");
+                worktableList = App.ServiceProvider.GetService<IWorktableService>().SaveWorktable(worktableList, GetCurrentUser());
                 return Success(worktableList, "保存成功");
             });
             Post("/factory", parameters => Success(null, "操作成功"));
