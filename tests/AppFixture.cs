@@ -1,3 +1,4 @@
+using AS.Hardware;
 using AS.Http;
 using AS.Utils;
 using Newtonsoft.Json.Linq;
@@ -5,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using WebSocketSharp;
@@ -43,7 +45,13 @@ namespace AS.Tests
                     Messages.Add(JObject.Parse(e.Data));
             };
             socket.Connect();
+            // the instrument boots, and its message box waits for a click
+            WaitFor(Notify.CODE_HARDWARE_BOOT_COMPLETE);
+            BootMessage = CloseMessageBox();
         }
+
+        /// <summary>The text of the message box the boot showed.</summary>
+        public readonly string BootMessage;
 
         public JObject Post(string path, params (string, string)[] form)
         {
@@ -90,6 +98,21 @@ namespace AS.Tests
             var result = Post("/api/user/login", ("username", username), ("password", password), ("remember", "0"));
             Assert.True((int)result["code"] == 0, (string)result["message"]);
             return (string)result["data"]["token"];
+        }
+
+        public static Form[] OpenMessageBoxes()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray();
+        }
+
+        /// <summary>Waits for the next message box and clicks it away, as a user would; answers its text.</summary>
+        public static string CloseMessageBox()
+        {
+            Form box = null;
+            Assert.True(SpinWait.SpinUntil(() => (box = OpenMessageBoxes().FirstOrDefault()) != null, 20000), "no message box");
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+            box.Invoke((Action)box.Close);
+            return text;
         }
 
         /// <summary>How many messages have come so far, to wait only for later ones.</summary>

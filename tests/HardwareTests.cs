@@ -24,7 +24,6 @@ namespace AS.Tests
         public HardwareTests(AppFixture app)
         {
             this.app = app;
-            app.WaitFor(Notify.CODE_HARDWARE_BOOT_COMPLETE);
         }
 
         private static _Base_Module_Data.AS203_Hand_TD_Stat Module(HardwareType type)
@@ -49,10 +48,7 @@ namespace AS.Tests
         [Fact]
         public void BootShowsItsMessageBox()
         {
-            Form box = null;
-            Assert.True(SpinWait.SpinUntil(() => (box = OpenMessageBoxes().FirstOrDefault()) != null, 20000));
-            Assert.Equal("初始化完成", MessageBoxText(box));
-            box.Invoke((Action)box.Close);
+            Assert.Equal("初始化完成", app.BootMessage);
         }
 
         [Fact]
@@ -136,16 +132,8 @@ namespace AS.Tests
             Bridge.Instance.Reconnect();
             app.WaitFor(Notify.CODE_HARDWARE_BOOT_COMPLETE, from);
             Assert.True(Bridge.Instance.isConnected);
+            Assert.Equal("初始化完成", AppFixture.CloseMessageBox());
         }
 
-        private static Form[] OpenMessageBoxes()
-        {
-            return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray();
-        }
-
-        private static string MessageBoxText(Form box)
-        {
-            return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-        }
     }
 }

@@ -97,9 +97,9 @@ namespace AS.Tests
             try
             {
                 Assert.True(SpinWait.SpinUntil(() => MainWindow.Instance != app.Window && MainWindow.Instance.IsHandleCreated
-                    && (bool)MainWindow.Instance.Invoke((Func<bool>)(() => MainWindow.Instance.Visible)), 20000));
+                    && (bool)MainWindow.Instance.Invoke((Func<bool>)(() => MainWindow.Instance.Visible)), 20000), "shown");
                 MainWindow.Instance.Exit();
-                Assert.True(window.Join(20000));
+                Assert.True(window.Join(20000), "closed");
             }
             finally
             {

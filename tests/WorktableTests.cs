@@ -14,7 +14,6 @@ namespace AS.Tests
         public WorktableTests(AppFixture app)
         {
             this.app = app;
-            app.WaitFor(Notify.CODE_HARDWARE_BOOT_COMPLETE);
         }
 
         /// <summary>Each instrument route, connected and with the Simulate header: (path, form, connected code).</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace AS
@@ -9,6 +10,11 @@ namespace AS
     public class MainWindow : Form
     {
         public static MainWindow Instance;
+
+        /// <summary>
+        /// 最大化前的位置大小；最大化即占满屏幕工作区（Mono 在 64 位 X11 上读不出 WindowState 的最大化，无法据此还原）
+        /// </summary>
+        private Rectangle? normalBounds;
 
         public MainWindow()
         {
@@ -29,7 +35,19 @@ namespace AS
         /// </summary>
         public void ChangeSize()
         {
-            Invoke((Action)(() => WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized));
+            Invoke((Action)(() =>
+            {
+                if (normalBounds == null)
+                {
+                    normalBounds = Bounds;
+                    Bounds = Screen.FromControl(this).WorkingArea;
+                }
+                else
+                {
+                    Bounds = normalBounds.Value;
+                    normalBounds = null;
+                }
+            }));
         }
 
         /// <summary>

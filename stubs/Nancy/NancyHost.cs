@@ -68,7 +68,7 @@ namespace Nancy.Hosting.Self
             catch (Exception e)
             {
                 Console.Error.WriteLine(e);
-                output.StatusCode = (int)HttpStatusCode.InternalServerError;
+                try { output.StatusCode = (int)HttpStatusCode.InternalServerError; } catch (Exception) { }
             }
             finally
             {

@@ -6,7 +6,6 @@ using AS.Model;
 using AS.Service;
 using Microsoft.Extensions.DependencyInjection;
 using Nancy;
-using Nancy.Extensions;
 using AS.Utils;
 using System.Threading.Tasks;
 using System.Threading;
