@@ -1,5 +1,4 @@
 using Nancy;
-using Nancy.Extensions;
 using AS.Model;
 using AS.Service;
 using Microsoft.Extensions.DependencyInjection;

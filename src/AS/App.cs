@@ -47,6 +47,8 @@ namespace AS
             services.AddSingleton<IUserService, UserServiceImpl>();
             services.AddSingleton<ILabwareService, LabwareServiceImpl>();
             services.AddSingleton<IWorktableService, WorktableServiceImpl>();
+            services.AddSingleton<IProtocolService, ProtocolServiceImpl>();
+            services.AddSingleton<IStepService, StepServiceImpl>();
             ServiceProvider = services.BuildServiceProvider();
 
             ServiceProvider.GetService<IDB>().Init();
@@ -54,6 +56,7 @@ namespace AS
             ServiceProvider.GetService<IUserService>().Init();
             ServiceProvider.GetService<ILabwareService>().Init();
             ServiceProvider.GetService<IWorktableService>().Init();
+            ServiceProvider.GetService<IProtocolService>().Init();
 
             ASHttpServer.Start();
             Console.WriteLine($"HTTP: http://127.0.0.1:{ASHttpServer.RealPort}/api");

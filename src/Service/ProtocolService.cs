@@ -1,7 +1,4 @@
-using AS.Config;
-using AS.Logger;
 using AS.Model;
-using AS.Util;
 using SQLite;
 using System.Collections.Generic;
 

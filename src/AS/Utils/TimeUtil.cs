@@ -14,6 +14,30 @@ namespace AS.Utils
         }
 
         /// <summary>
+        /// 本地时间字符串（如 2021-10-21 或 2021-10-21 23:59:59）转 Unix 时间戳（秒）
+        /// </summary>
+        public static int GetUnixTime(string dateTime)
+        {
+            return (int)new DateTimeOffset(DateTime.Parse(dateTime)).ToUnixTimeSeconds();
+        }
+
+        /// <summary>
+        /// 秒数转 时:分:秒
+        /// </summary>
+        public static string SecToHMS(int seconds)
+        {
+            return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds % 3600 / 60, seconds % 60);
+        }
+
+        /// <summary>
+        /// 以当前时间命名的程序名：22 个大写字母和数字
+        /// </summary>
+        public static string GetProtocolNameByTime()
+        {
+            return "PROTOCOL" + DateTime.Now.ToString("yyyyMMddHHmmss");
+        }
+
+        /// <summary>
         /// 当前时间，前端显示的格式
         /// </summary>
         public static string GetCurrentTimeVue()

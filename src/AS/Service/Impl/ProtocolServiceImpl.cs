@@ -761,7 +761,7 @@ namespace AS.Service.Impl
             int updateAt;
             try
             {
-                GetDB().BeginTransaction();
+                GetDB().SaveTransactionPoint();
                 newProtocol.UpdateAt = newProtocol.CreateAt = updateAt = TimeUtil.GetUnixTime();
                 newProtocol.Name = protocolName;
                 newProtocol.CreatorName = user.Username;
