@@ -4,6 +4,7 @@ using AS.Utils;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
@@ -31,6 +32,8 @@ namespace AS.Tests
 
         public AppFixture()
         {
+            // README starts the program in its own folder, where its report templates are
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             App.Start();
             var thread = new Thread(() => Application.Run(new MainWindow())) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);

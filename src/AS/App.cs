@@ -49,6 +49,8 @@ namespace AS
             services.AddSingleton<IWorktableService, WorktableServiceImpl>();
             services.AddSingleton<IProtocolService, ProtocolServiceImpl>();
             services.AddSingleton<IStepService, StepServiceImpl>();
+            services.AddSingleton<IRunService, RunServiceImpl>();
+            services.AddSingleton<IRunLogService, RunLogServiceImpl>();
             ServiceProvider = services.BuildServiceProvider();
 
             ServiceProvider.GetService<IDB>().Init();

@@ -1,5 +1,4 @@
 using AS.Model;
-using AS.Util;
 using SQLite;
 using System.Collections.Generic;
 

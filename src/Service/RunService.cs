@@ -1,14 +1,12 @@
-using AS.Logger;
 using AS.Model;
 using AS.Model.Biz;
-using AS.TaskFlow;
-using AS.Util;
-using AS.Util.Biz;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 
 namespace AS.Service
 {
+    using Run = AS.Model.Run;
+
     internal interface IRunService
     {
         Run GetById(int protocolRunId);

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Windows.Controls;
 using AS.Report;
 
 namespace AS.Render

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 namespace AS.Utils
@@ -19,6 +20,45 @@ namespace AS.Utils
         public static int GetUnixTime(string dateTime)
         {
             return (int)new DateTimeOffset(DateTime.Parse(dateTime)).ToUnixTimeSeconds();
+        }
+
+        /// <summary>
+        /// 某天零点的时间戳 => 次日零点的时间戳（该天的结束，不含）
+        /// </summary>
+        public static int GetUnixTime(int dayTime)
+        {
+            return (int)new DateTimeOffset(GetDateTime(dayTime).Date.AddDays(1)).ToUnixTimeSeconds();
+        }
+
+        private const string FORMAT_ZH = "yyyy/MM/dd HH:mm:ss";
+
+        private const string FORMAT_EN = "MM/dd/yyyy HH:mm:ss";
+
+        /// <summary>
+        /// 时间戳转中文格式的本地时间
+        /// </summary>
+        public static string GetUnixTimeZh(int unixTime)
+        {
+            return GetDateTime(unixTime).ToString(FORMAT_ZH, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// 时间戳转英文格式的本地时间
+        /// </summary>
+        public static string GetUnixTimeEn(int unixTime)
+        {
+            return GetDateTime(unixTime).ToString(FORMAT_EN, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// 两个时间（GetUnixTimeZh / GetUnixTimeEn 的格式）之差，时:分:秒
+        /// </summary>
+        public static string DateDiff(string endTime, string startTime)
+        {
+            string[] formats = { FORMAT_ZH, FORMAT_EN };
+            TimeSpan span = DateTime.ParseExact(endTime, formats, CultureInfo.InvariantCulture, DateTimeStyles.None)
+                - DateTime.ParseExact(startTime, formats, CultureInfo.InvariantCulture, DateTimeStyles.None);
+            return SecToHMS((int)span.TotalSeconds);
         }
 
         /// <summary>

@@ -15,7 +15,6 @@ using AS.Report.Model;
 using AS.Render;
 using AS.Service;
 using AS.Model;
-using System.Windows.Controls;
 
 namespace AS.Report
 {

@@ -19,7 +19,7 @@ namespace AS.Run
                 return;
             }
             int time = step.StepRunTime;
-            while (!runManager.IsStop)
+            while (!runManager.IsStop && !runManager.skipStepIds.Contains(step.Id))
             {
                 Thread.Sleep(1000);
                 if (!runManager.IsPaused)

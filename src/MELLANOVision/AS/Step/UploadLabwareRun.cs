@@ -2,9 +2,9 @@ using AS.Run;
 
 namespace AS.Run
 {
-    public class UploadLabwareRun : BaseRun
+    public class UnloadLabwareRun : BaseRun
     {
-        public UploadLabwareRun(RunManager runManager, Model.Step step) : base(runManager, step)
+        public UnloadLabwareRun(RunManager runManager, AS.Model.Step step) : base(runManager, step)
         {
         }
 
@@ -17,7 +17,7 @@ namespace AS.Run
             else
             {
                 int runTime = step.StepRunTime;
-                while (!runManager.IsStop)
+                while (!runManager.IsStop && !runManager.skipStepIds.Contains(step.Id))
                 {
                     System.Threading.Thread.Sleep(1000);
                     if (!runManager.IsPaused)

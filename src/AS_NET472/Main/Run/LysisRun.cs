@@ -1,0 +1,16 @@
+using AS.Model;
+
+namespace AS.Run
+{
+    public class LysisRun : BaseRun
+    {
+        public LysisRun(RunManager runManager, Step step) : base(runManager, step)
+        {
+        }
+
+        public override void Run()
+        {
+            RunStepTime();
+        }
+    }
+}
