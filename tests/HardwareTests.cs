@@ -126,6 +126,9 @@ namespace AS.Tests
             var update = app.WaitFor(App.CODE_HARDWARE_UPDATE, from);
             Assert.Contains(update["data"]["hardware"], h => (string)h["Name"] == "Y2" && !(bool)h["IsOnline"]);
             Assert.Contains("Y2", (string)app.WaitFor(4101, from)["message"]);
+            // the failed boot stops the heartbeat, which then drops the connection
+            Assert.True(SpinWait.SpinUntil(() => !Bridge.Instance.isConnected, 10000));
+            Thread.Sleep(1000);
 
             Stub_Module_Online("Y2", 1);
             from = app.Mark();
