@@ -31,7 +31,8 @@ namespace AS.Utils
             {
                 try
                 {
-                    server = new WebSocketServer(IPAddress.Loopback, port);
+                    // 不按 ping 清理会话：前端忙时回应慢，也不断开
+                    server = new WebSocketServer(IPAddress.Loopback, port) { KeepClean = false };
                     server.AddWebSocketService<NotifyBehavior>("/");
                     server.Start();
                     RealPort = port;
