@@ -329,7 +329,7 @@ namespace AS.Report
                     }
                     else
                     {
-                        process.WaitForExit(seconds * 1000);
+                        process.WaitForExit(seconds);
                     }
                     process.StandardOutput.ReadToEnd();
                 }
