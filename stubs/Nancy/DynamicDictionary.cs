@@ -71,11 +71,7 @@ namespace Nancy
 
         public static implicit operator int(DynamicDictionaryValue value) => (int)value.ToDouble();
 
-        public static implicit operator long(DynamicDictionaryValue value) => (long)value.ToDouble();
-
         public static implicit operator float(DynamicDictionaryValue value) => (float)value.ToDouble();
-
-        public static implicit operator double(DynamicDictionaryValue value) => value.ToDouble();
 
         public static implicit operator bool(DynamicDictionaryValue value)
         {

@@ -11,7 +11,6 @@ namespace Nancy
     public enum HttpStatusCode
     {
         OK = 200,
-        BadRequest = 400,
         NotFound = 404,
         InternalServerError = 500,
     }

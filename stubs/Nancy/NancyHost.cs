@@ -8,7 +8,7 @@ using System.Threading;
 
 namespace Nancy.Hosting.Self
 {
-    public class NancyHost : IDisposable
+    public class NancyHost
     {
         private readonly DefaultNancyBootstrapper bootstrapper;
         private readonly HttpListener listener = new HttpListener();
@@ -30,11 +30,6 @@ namespace Nancy.Hosting.Self
         public void Stop()
         {
             listener.Stop();
-        }
-
-        public void Dispose()
-        {
-            listener.Close();
         }
 
         private void Listen()
