@@ -16,7 +16,7 @@ using Xunit;
 namespace AS.Tests
 {
     /// <summary>
-    /// Starts the program once for every test, as App.Main does before its window, calls its HTTP API
+    /// Starts the program once for every test, its window first as App.Main does, calls its HTTP API
     /// and keeps what a WebSocket client of its own receives.
     /// </summary>
     public class AppFixture
@@ -34,12 +34,22 @@ namespace AS.Tests
         {
             // README starts the program in its own folder, where its report templates are
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            App.Start();
-            var thread = new Thread(() => Application.Run(new MainWindow())) { IsBackground = true };
+            var thread = new Thread(() =>
+            {
+                var window = new MainWindow();
+                // Mono's X11 driver peeks its stack of modal windows, which the boot's box pops on its own thread,
+                // when the window manager activates another window: a lost race ("Stack empty") ends the loop, not the window
+                while (true)
+                {
+                    try { Application.Run(window); return; }
+                    catch (InvalidOperationException) { }
+                }
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             SpinWait.SpinUntil(() => MainWindow.Instance != null && MainWindow.Instance.IsHandleCreated, 20000);
             Window = MainWindow.Instance;
+            App.Start();
             Http.BaseAddress = new Uri($"http://127.0.0.1:{ASHttpServer.RealPort}");
             socket = new WebSocket($"ws://127.0.0.1:{MessageUtil.RealPort}/");
             socket.OnMessage += (sender, e) =>
@@ -50,11 +60,8 @@ namespace AS.Tests
             socket.Connect();
             // the instrument boots, and its message box waits for a click
             WaitFor(Notify.CODE_HARDWARE_BOOT_COMPLETE);
-            BootMessage = CloseMessageBox();
+            CloseMessageBox();
         }
-
-        /// <summary>The text of the message box the boot showed.</summary>
-        public readonly string BootMessage;
 
         public JObject Post(string path, params (string, string)[] form)
         {

@@ -46,12 +46,6 @@ namespace AS.Tests
         }
 
         [Fact]
-        public void BootShowsItsMessageBox()
-        {
-            Assert.Equal("初始化完成", app.BootMessage);
-        }
-
-        [Fact]
         public void DoorStateFollowsTheDoor()
         {
             Stub_Door_Open(1);

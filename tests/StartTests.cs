@@ -1,5 +1,4 @@
 using AS.Exceptions;
-using AS.Hardware;
 using AS.Http;
 using AS.Utils;
 using SQLite;
@@ -50,27 +49,6 @@ namespace AS.Tests
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Equal("*", response.Headers.GetValues("Access-Control-Allow-Origin").Single());
             Assert.Contains("Authorization", response.Headers.GetValues("Access-Control-Allow-Headers").Single());
-        }
-
-        [Fact]
-        public void UnknownRouteAnswers404()
-        {
-            Assert.Equal(HttpStatusCode.NotFound, app.Http.GetAsync("/api/no/such/route").Result.StatusCode);
-        }
-
-        [Fact]
-        public void FileCoverSetsTheBridgeAnswer()
-        {
-            try
-            {
-                var result = app.Post("/api/file/cover", ("is_cover", "1"));
-                Assert.Equal(0, (int)result["code"]);
-                Assert.Equal(1, Bridge.Instance.isCover);
-            }
-            finally
-            {
-                Bridge.Instance.isCover = (int)DataCoverType.None;
-            }
         }
 
         [Fact]

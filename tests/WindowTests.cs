@@ -1,3 +1,5 @@
+using AS.Hardware;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -5,6 +7,7 @@ using System.IO;
 using System.Net.Http;
 using System.Threading;
 using System.Windows.Forms;
+using WebSocketSharp;
 using Xunit;
 
 namespace AS.Tests
@@ -46,7 +49,7 @@ namespace AS.Tests
         }
 
         [Fact]
-        public void ExitEndsTheProgram()
+        public void WindowAnswersFromTheStartAndExitEndsTheProgramWhileTheBootBoxIsOpen()
         {
             var start = new ProcessStartInfo("mono", "AS.exe")
             {
@@ -56,20 +59,44 @@ namespace AS.Tests
             };
             start.EnvironmentVariables["HOME"] = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             using (var program = Process.Start(start))
+            using (var urls = new CountdownEvent(2))
+            using (var booted = new ManualResetEventSlim())
             {
-                string line;
-                while ((line = program.StandardOutput.ReadLine()) != null && !line.StartsWith("HTTP: "))
+                try
                 {
-                }
-                Assert.NotNull(line);
-                // until its window is up, the program answers that it has none to close
-                var http = new HttpClient();
-                Assert.True(SpinWait.SpinUntil(() =>
-                {
-                    try { http.PostAsync(line.Substring("HTTP: ".Length) + "/window/exit", new StringContent("")).Wait(5000); }
+                    string http = null, ws = null;
+                    program.OutputDataReceived += (sender, e) =>
+                    {
+                        if (e.Data != null && e.Data.StartsWith("HTTP: ")) { http = e.Data.Substring(6); urls.Signal(); }
+                        if (e.Data != null && e.Data.StartsWith("WebSocket: ")) { ws = e.Data.Substring(11); urls.Signal(); }
+                    };
+                    program.BeginOutputReadLine();
+                    Assert.True(urls.Wait(60000));
+                    // the window is there as soon as the URL is printed
+                    var client = new HttpClient();
+                    var answer = client.PostAsync(http + "/window/change-size", new StringContent("")).Result.Content.ReadAsStringAsync().Result;
+                    Assert.Equal(0, (int)JObject.Parse(answer)["code"]);
+
+                    using (var socket = new WebSocket(ws))
+                    {
+                        socket.OnMessage += (sender, e) =>
+                        {
+                            if ((int)JObject.Parse(e.Data)["code"] == Notify.CODE_HARDWARE_BOOT_COMPLETE)
+                                booted.Set();
+                        };
+                        socket.Connect();
+                        Assert.True(booted.Wait(60000), "booted");
+                    }
+                    Thread.Sleep(3000); // the boot's message box "初始化完成" is open now
+                    try { client.PostAsync(http + "/window/exit", new StringContent("")).Wait(5000); }
                     catch (AggregateException) { } // the program may end before it answers
-                    return program.WaitForExit(1000);
-                }, 30000));
+                    Assert.True(program.WaitForExit(20000), "ended");
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                        program.Kill();
+                }
             }
         }
     }

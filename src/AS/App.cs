@@ -82,8 +82,9 @@ namespace AS
         [STAThread]
         public static void Main(string[] args)
         {
+            MainWindow window = new MainWindow();
             Start();
-            Application.Run(new MainWindow());
+            Application.Run(window);
             Environment.Exit(0);
         }
     }

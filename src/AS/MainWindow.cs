@@ -20,6 +20,8 @@ namespace AS
         {
             Instance = this;
             Text = "Leap-Pure S24";
+            // 先建好句柄，HTTP 服务一应答就能 Invoke 到窗口线程
+            CreateHandle();
         }
 
         /// <summary>
@@ -51,11 +53,11 @@ namespace AS
         }
 
         /// <summary>
-        /// 关闭窗口，退出程序
+        /// 关闭窗口，退出程序（结束窗口线程的消息循环：启动完成的模态提示框打开时，Mono 会丢弃 Close）
         /// </summary>
         public void Exit()
         {
-            Invoke((Action)Close);
+            Invoke((Action)Application.ExitThread);
         }
     }
 }
