@@ -180,6 +180,29 @@ namespace AS.Tests
             from = app.Mark();
             app.PostAs(admin, "/api/protocol/import", ("protocol_ids", first.ToString()));
             Assert.Single(app.WaitFor((int)Constant.MessageType.MSG_SUCCESS, from)["data"]);
+
+            // a failed import changes nothing: of two files of another user, the first covers its maker's
+            // protocol, the second is refused (-4) since Admin imported it once before
+            string user = As("user");
+            int third = (int)app.PostAs(user, "/api/protocol/create", Create("导出丙"))["data"]["id"];
+            int fourth = (int)app.PostAs(user, "/api/protocol/create", Create("导出丁"))["data"]["id"];
+            from = app.Mark();
+            app.PostAs(user, "/api/protocol/export", ("protocol_ids", $"{third},{fourth}"));
+            app.WaitFor((int)Constant.MessageType.MSG_SUCCESS, from);
+            var listed = app.GetAs(admin, "/api/protocol/select-path?user_directory_name=p_user")["data"];
+            var (covered, refused) = (string)listed[0]["name"] == "导出丙" ? (third, (int)listed[1]["id"]) : (fourth, (int)listed[1]["id"]);
+            from = app.Mark();
+            app.PostAs(admin, "/api/protocol/import", ("protocol_ids", refused.ToString()));
+            app.WaitFor((int)Constant.MessageType.MSG_REPEAT_FILE, from);
+            app.Post("/api/file/cover", ("is_cover", "0"));
+            app.WaitFor((int)Constant.MessageType.MSG_SUCCESS, from);
+            listed = app.GetAs(admin, "/api/protocol/select-path?user_directory_name=p_user")["data"];
+            from = app.Mark();
+            app.PostAs(admin, "/api/protocol/import", ("protocol_ids", $"{listed[0]["id"]},{listed[1]["id"]}"));
+            app.WaitFor((int)Constant.MessageType.MSG_REPEAT_FILE, from);
+            app.Post("/api/file/cover", ("is_cover", "0"));
+            app.WaitFor((int)Constant.MessageType.MSG_FAILURE, from);
+            Assert.Equal(covered, (int)Get(user, covered)["id"]);
         }
     }
 }

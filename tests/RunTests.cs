@@ -77,12 +77,15 @@ namespace AS.Tests
             Assert.Equal(-1, (int)app.Post("/api/run/close-door")["code"]);
 
             Assert.Equal(0, (int)app.Post("/api/run/open-light")["code"]);
-            Assert.Equal(0, (int)app.Get("/api/run/get-light-state")["data"]);
+            Assert.Equal(1, (int)app.Get("/api/run/get-light-state")["data"]);
             Assert.Equal(0, (int)app.Post("/api/run/close-light")["code"]);
+            Assert.Equal(0, (int)app.Get("/api/run/get-light-state")["data"]);
 
             Assert.Equal(0, (int)app.Simulated(HttpMethod.Post, "/api/run/open-light")["code"]);
-            Assert.Equal(1, (int)app.Simulated(HttpMethod.Get, "/api/run/get-uv-state")["data"]);
+            Assert.Equal(1, (int)app.Simulated(HttpMethod.Get, "/api/run/get-light-state")["data"]);
+            Assert.Equal(0, (int)app.Simulated(HttpMethod.Get, "/api/run/get-uv-state")["data"]);
             app.Simulated(HttpMethod.Post, "/api/run/close-light");
+            Assert.Equal(0, (int)app.Simulated(HttpMethod.Get, "/api/run/get-light-state")["data"]);
             Bridge.Instance.isConnected = false;
             try
             {
@@ -150,7 +153,7 @@ namespace AS.Tests
         [Fact]
         public void PauseGoOnSkipAndStop()
         {
-            var steps = Protocol("暂停的程序", ("wash", 30), ("pause", 1), ("lysis", 30), ("wash", 1));
+            var steps = Protocol("暂停的程序", ("wash", 30), ("pause", 1), ("lysis", 1), ("lysis", 30), ("wash", 1));
             int from = app.Mark();
             Run(steps);
             app.WaitFor(RunNotify.CODE_RUN_COMMAND_START, from, m => StepMessage(m, steps[0]), 60);
@@ -171,14 +174,16 @@ namespace AS.Tests
             app.WaitFor(RunNotify.CODE_RUN_PAUSE, from, seconds: 5);
             Thread.Sleep(1500);
             Assert.DoesNotContain(app.Messages.ToList().Skip(from), m => (int)m["code"] == RunNotify.CODE_RUN_COMMAND_COMPLETE && StepMessage(m, steps[1]));
-            app.Post("/api/run/go-on");
-            app.WaitFor(RunNotify.CODE_RUN_COMMAND_START, from, m => StepMessage(m, steps[2]), 5);
+            // skipping the pause step lets the run go on
+            app.Post("/api/run/skip", ("step_id", (string)steps[1]["id"]));
+            app.WaitFor(RunNotify.CODE_RUN_COMMAND_COMPLETE, from, m => StepMessage(m, steps[2]), 30);
+            app.WaitFor(RunNotify.CODE_RUN_COMMAND_START, from, m => StepMessage(m, steps[3]), 5);
 
             Assert.Equal(0, (int)app.Post("/api/run/stop")["code"]);
             int runId = (int)app.WaitFor(RunNotify.CODE_RUN_COMPLETE, from, seconds: 5)["data"];
-            Assert.DoesNotContain(app.Messages.ToList().Skip(from), m => (int)m["code"] == RunNotify.CODE_RUN_COMMAND_START && StepMessage(m, steps[3]));
+            Assert.DoesNotContain(app.Messages.ToList().Skip(from), m => (int)m["code"] == RunNotify.CODE_RUN_COMMAND_START && StepMessage(m, steps[4]));
             using (var db = new SQLiteConnection(Common.DB_PATH))
-                Assert.Equal("Stop by hand", db.ExecuteScalar<string>("select error_info from run_log where run_id = ? and step_id = ?", runId, (int)steps[2]["id"]));
+                Assert.Equal("Stop by hand", db.ExecuteScalar<string>("select error_info from run_log where run_id = ? and step_id = ?", runId, (int)steps[3]["id"]));
             Assert.Equal(-1, (int)app.Post("/api/run/skip")["code"]);
         }
 

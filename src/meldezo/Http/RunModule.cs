@@ -152,7 +152,7 @@ namespace AS.Http
                 }
                 else
                 {
-                    return Success(Bridge.Instance.isOpenUvLight ? 1 : 0, "查询成功");
+                    return Success(Bridge.Instance.lightState ? 1 : 0, "查询成功");
                 }
             });
 
@@ -161,7 +161,7 @@ namespace AS.Http
                 var simulate = Request.Headers["Simulate"];
                 if (simulate.Count() > 0 && int.Parse(simulate.FirstOrDefault()) == 1)
                 {
-                    Bridge.Instance.isOpenUvLight = true;
+                    Bridge.Instance.lightState = true;
                     return Success(null, "打开照明灯成功");
                 }
 
@@ -173,6 +173,7 @@ namespace AS.Http
                 int result = Bridge.Instance.SetLamp(1);
                 if (result >= 0)
                 {
+                    Bridge.Instance.lightState = true;
                     return Success(null, "打开照明灯成功");
                 }
                 else
@@ -186,7 +187,7 @@ namespace AS.Http
                 var simulate = Request.Headers["Simulate"];
                 if (simulate.Count() > 0 && int.Parse(simulate.FirstOrDefault()) == 1)
                 {
-                    Bridge.Instance.isOpenUvLight = false;
+                    Bridge.Instance.lightState = false;
                     return Success(null, "关闭照明灯成功");
                 }
 
@@ -198,6 +199,7 @@ namespace AS.Http
                 int result = Bridge.Instance.SetLamp(0);
                 if (result >= 0)
                 {
+                    Bridge.Instance.lightState = false;
                     return Success(null, "关闭照明灯成功");
                 }
                 else

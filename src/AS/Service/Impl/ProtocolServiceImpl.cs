@@ -761,7 +761,7 @@ namespace AS.Service.Impl
             int updateAt;
             try
             {
-                GetDB().SaveTransactionPoint();
+                string savepoint = GetDB().SaveTransactionPoint();
                 newProtocol.UpdateAt = newProtocol.CreateAt = updateAt = TimeUtil.GetUnixTime();
                 newProtocol.Name = protocolName;
                 newProtocol.CreatorName = user.Username;
@@ -774,7 +774,7 @@ namespace AS.Service.Impl
                     step.UpdateAt = step.CreateAt = updateAt = TimeUtil.GetUnixTime();
                     GetDB().Insert(step);
                 }
-                GetDB().Commit();
+                GetDB().Release(savepoint);
             }
             catch (Exception e)
             {

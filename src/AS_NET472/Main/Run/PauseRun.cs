@@ -28,6 +28,9 @@ namespace AS.Run
                     throw new StopRunException();
                 Thread.Sleep(100);
             }
+            // 跳过暂停步骤即继续运行
+            if (runManager.IsPaused)
+                runManager.GoOn();
         }
     }
 }
