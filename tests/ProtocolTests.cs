@@ -75,6 +75,9 @@ namespace AS.Tests
             protocol["steps"] = Get(Admin, 1)["steps"];
             Assert.Equal(-5, (int)app.PostAs(As("user"), "/api/protocol/save", ("protocol", protocol.ToString()))["code"]);
             Assert.Equal(-6, (int)app.PostAs(As("advanced_user"), "/api/protocol/save", ("protocol", protocol.ToString()))["code"]);
+            var claimed = (JObject)protocol.DeepClone();
+            claimed["creator_name"] = "p_advanced_user";
+            Assert.Equal(-6, (int)app.PostAs(As("advanced_user"), "/api/protocol/save", ("protocol", claimed.ToString()))["code"]);
 
             var saved = app.PostAs(Admin, "/api/protocol/save", ("protocol", protocol.ToString()));
             Assert.Equal(0, (int)saved["code"]);

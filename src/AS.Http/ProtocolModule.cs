@@ -106,7 +106,7 @@ namespace AS.Http
                 {
                     return Error(-5, "普通用户不可以编辑");
                 }
-                else if (saveFlag && "advanced_user".Equals(user.Group) && user.Username != protocol.CreatorName)
+                else if (saveFlag && "advanced_user".Equals(user.Group) && user.Username != lastProtocol.CreatorName)
                 {
                     return Error(-6, "高级用户只可以编辑自己的程序");
                 }
