@@ -140,7 +140,7 @@ namespace AS.Hardware
         {
             Debug.LogCommand($"Upgrade({hardwareType}, {binFilePath})");
 
-            int hardwareId = GetHardwareId(hardwareType);
+            int hardwareId = GetHardwareId(hardwareType == HardwareType.AUCOOLER2 ? HardwareType.AUCOOLER : hardwareType);
             int result = 0;
 
             IsUpgrading = true;
@@ -286,7 +286,7 @@ namespace AS.Hardware
             }
 
             Thread.Sleep(50);
-            int hardwareIdTemp = GetHardwareId(hardwareType);
+            int hardwareIdTemp = hardwareId;
 
             while (AS203_HandWare[hardwareIdTemp].TD.m_Fireware.m_UpData_OK == 0)
             {
