@@ -486,8 +486,8 @@ namespace AS.Hardware
             int ret = Run(() =>{return JYKZB.JYKZB_Module_CMD(Work_TD.TD1, 0, 0, 0);}, HardwareType.PCR, "PCR模块停止加热", true, true, 3);
             if (ret >= 0)
             {
-                PCR_StopUploadTemperature();
                 isMoudleOn = false;
+                PCR_StopUploadTemperature();
             }
             return ret;
         }
@@ -521,8 +521,8 @@ namespace AS.Hardware
             }, HardwareType.PCR, "PCR热盖停止校准");
             if (ret >= 0)
             {
-                PCR_StopUploadTemperature();
                 isLidOn = false;
+                PCR_StopUploadTemperature();
             }
             return ret;
         }
@@ -562,8 +562,8 @@ namespace AS.Hardware
             int ret = Run(() => { return JYKZB.JYKZB_Stop_WDJZ(Work_TD.TD1, 1, jzd); }, HardwareType.PCR, "PCR模块停止校准");
             if (ret >= 0)
             {
-                PCR_StopUploadTemperature();
                 isMoudleOn = false;
+                PCR_StopUploadTemperature();
             }
             return ret;
         }

@@ -39,31 +39,33 @@ namespace AS.Hardware
 
             Instance.InitYYQ1Speed(xiyeSpeed, xiyeAccelerateSpeed);
             Instance.InitYYQ2Speed(xiyeSpeed, xiyeAccelerateSpeed);
+            int r1 = 0, r2 = 0, r3 = 0, r4 = 0;
 
             var tz1z = new Thread(() =>
             {
-                if (distanceYYQ1 > 0) Run((() => { return MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, z1TargetLocation, 0, false); }), HardwareType.Z1, $"Z1移动绝对 {z1TargetLocation}", true, true);
+                if (distanceYYQ1 > 0) r1 = Run((() => { return MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, z1TargetLocation, 0, false); }), HardwareType.Z1, $"Z1移动绝对 {z1TargetLocation}", true, true);
 
             });
             tz1z.Start();
 
             var tz2z = new Thread(() =>
             {
-                if (distanceYYQ2 > 0) Run((() => { return MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, z2TargetLocation, 0, false); }), HardwareType.Z2, $"Z2移动绝对 {z2TargetLocation}", true, true);
+                if (distanceYYQ2 > 0) r2 = Run((() => { return MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, z2TargetLocation, 0, false); }), HardwareType.Z2, $"Z2移动绝对 {z2TargetLocation}", true, true);
             });
             tz2z.Start();
 
             Thread.Sleep(100);
             var tys1 = new Thread(() =>
             {
-                if (volumeYYQ1 > 0) Run((() => { return MAgreement_AS203.P_Funtion.YYQ_XiYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, volumeYYQ1, 0, false); }), HardwareType.YYQ1, $"YYQ1吸液相对 {volumeYYQ1}", true, true);
+                if (volumeYYQ1 > 0) r3 = Run((() => { return MAgreement_AS203.P_Funtion.YYQ_XiYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, volumeYYQ1, 0, false); }), HardwareType.YYQ1, $"YYQ1吸液相对 {volumeYYQ1}", true, true);
             });
             tys1.Start();
-            if (volumeYYQ2 > 0) Run((() => { return MAgreement_AS203.P_Funtion.YYQ_XiYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, volumeYYQ2, 0, false); }), HardwareType.YYQ2, $"YYQ2吸液相对 {volumeYYQ2}", true, true);
+            if (volumeYYQ2 > 0) r4 = Run((() => { return MAgreement_AS203.P_Funtion.YYQ_XiYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, volumeYYQ2, 0, false); }), HardwareType.YYQ2, $"YYQ2吸液相对 {volumeYYQ2}", true, true);
 
             tz1z.Join();
             tz2z.Join();
             tys1.Join();
+            if (r1 < 0 || r2 < 0 || r3 < 0 || r4 < 0) return error($"YYQ1_YYQ2_XIYE_MOVE失败: {r1}, {r2}, {r3}, {r4}");
 
             return success(null);
 
@@ -88,33 +90,35 @@ namespace AS.Hardware
 
             Instance.InitYYQ1Speed(yyqSpeed, xiyeAccelerateSpeed);
             Instance.InitYYQ2Speed(yyqSpeed, xiyeAccelerateSpeed);
+            int r1 = 0, r2 = 0, r3 = 0, r4 = 0;
 
             var tz1z = new Thread(() =>
             {
-                if (distanceYYQ1 > 0) Run((() => { return MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, z1TargetLocation, 0, false); }), HardwareType.Z1, $"Z1移动绝对 {z1TargetLocation}", true, true);
+                if (distanceYYQ1 > 0) r1 = Run((() => { return MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, z1TargetLocation, 0, false); }), HardwareType.Z1, $"Z1移动绝对 {z1TargetLocation}", true, true);
 
             });
             tz1z.Start();
 
             var tz2z = new Thread(() =>
             {
-                if (distanceYYQ2 > 0) Run((() => { return MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, z2TargetLocation, 0, false); }), HardwareType.Z2, $"Z2移动绝对 {z2TargetLocation}", true, true);
+                if (distanceYYQ2 > 0) r2 = Run((() => { return MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, z2TargetLocation, 0, false); }), HardwareType.Z2, $"Z2移动绝对 {z2TargetLocation}", true, true);
                 
             });
             tz2z.Start();
 
             var tys1 = new Thread(() =>
             {
-                Run((() => { return MAgreement_AS203.P_Funtion.YYQ_ZhuYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, volumeYYQ1, 0, false); }), HardwareType.YYQ1, $"YYQ1注液相对 {volumeYYQ1}", true, true);
+                r3 = Run((() => { return MAgreement_AS203.P_Funtion.YYQ_ZhuYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, volumeYYQ1, 0, false); }), HardwareType.YYQ1, $"YYQ1注液相对 {volumeYYQ1}", true, true);
                 
             });
             tys1.Start();
 
-            Run((() => { return MAgreement_AS203.P_Funtion.YYQ_ZhuYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, volumeYYQ2, 0, false); }), HardwareType.YYQ2, $"YYQ2注液相对 {volumeYYQ2}", true, true);
+            r4 = Run((() => { return MAgreement_AS203.P_Funtion.YYQ_ZhuYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, volumeYYQ2, 0, false); }), HardwareType.YYQ2, $"YYQ2注液相对 {volumeYYQ2}", true, true);
 
             tz1z.Join();
             tz2z.Join();
             tys1.Join();
+            if (r1 < 0 || r2 < 0 || r3 < 0 || r4 < 0) return error($"YYQ1_YYQ2_ZHUYE_MOVE失败: {r1}, {r2}, {r3}, {r4}");
 
             return success(null);
         }
@@ -191,7 +195,7 @@ namespace AS.Hardware
         public int HSBSetSpeed(HSBSpeed hsbSpeed)
         {
             Debug.LogCommand($"HSBSetSpeed(new HSBSpeed(){{SPDJ={{{hsbSpeed.SPDJ}}},HHPL={{{hsbSpeed.HHPL}}},XCSD={{{hsbSpeed.XCSD}}},CBTDJ={{{hsbSpeed.CBTDJ}}},CBDJ={{{hsbSpeed.CBDJ}}}}})");
-            return Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_SET_djsd(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, hsbSpeed.SPDJ, hsbSpeed.CBTDJ, Convert.ToUInt16(hsbSpeed.HHPL), hsbSpeed.CBTDJ, hsbSpeed.XCSD); }), HardwareType.HSB, "核酸板电机移动速度设置", true, true);
+            return Run((() => { return MAgreement_AS203.HSB_Funtion.HSB_SET_djsd(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, hsbSpeed.SPDJ, hsbSpeed.CBTDJ, Convert.ToUInt16(hsbSpeed.HHPL), hsbSpeed.CBDJ, hsbSpeed.XCSD); }), HardwareType.HSB, "核酸板电机移动速度设置", true, true);
         }
         /// <summary>
         /// 核酸板恢复出产设置
