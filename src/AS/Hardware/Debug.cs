@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 
 namespace AS.Hardware
 {
@@ -154,6 +155,9 @@ namespace AS.Hardware
                 {
                     if (process.Start())
                     {
+                        // 异步读取进程输出，避免输出过多时阻塞
+                        Task<string> readTask = process.StandardOutput.ReadToEndAsync();
+                        bool exited = true;
                         if (seconds == 0)
                         {
                             // 等待进程结束
@@ -162,10 +166,11 @@ namespace AS.Hardware
                         else
                         {
                             // 等待指定秒数
-                            process.WaitForExit(seconds);
+                            exited = process.WaitForExit(seconds * 1000);
                         }
                         // 读取进程输出
-                        output = process.StandardOutput.ReadToEnd();
+                        if (exited)
+                            output = readTask.Result;
                     }
                 }
                 catch
