@@ -46,9 +46,9 @@ namespace AS.Hardware
             errors.Add(new Error("FZB", 64, 1, "E401", "Heating drawer is not in position.", "磁力架电机未到光耦"));
             errors.Add(new Error("FZB", 32, 1, "E521", "Emergency switch is on.", "急停开关按下"));
 
-            errors.Add(new Error("AUCOOLER", 1, 1, "E001", "Overtemperature pre-warning.", "温度传感器开路"));
-            errors.Add(new Error("AUCOOLER", 2, 1, "E006", "Overtemperature.", "温度传感器短路"));
-            errors.Add(new Error("AUCOOLER", 4, 1, "E005", "Short circuit in motor.", "温度传感器超温"));
+            errors.Add(new Error("AUCOOLER", 1, 1, "E001", "Temperature sensor open circuit.", "温度传感器开路"));
+            errors.Add(new Error("AUCOOLER", 2, 1, "E006", "Temperature sensor short circuit.", "温度传感器短路"));
+            errors.Add(new Error("AUCOOLER", 4, 1, "E005", "Temperature sensor overtemperature.", "温度传感器超温"));
             errors.Add(new Error("AUCOOLER", 64, 1, "E703", "Memory is damaged.", "贮存IC损坏"));
         }
         public static void ParseError(ErrorInfo errorInfo)
