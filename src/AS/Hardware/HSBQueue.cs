@@ -27,7 +27,7 @@ namespace AS.Hardware
                     {
                         byte hsbStat = Bridge.Instance.HSBGetState().RunLgStat;
                         
-                        if(lastHsbStat == 0 && hsbStat > 0)//全部运行完成
+                        if(lastHsbStat > 0 && hsbStat == 0)//全部运行完成
                         {
                             Bridge.Instance.TriggerNotify(5, "核酸板运行完成", currentParams);
                             isRunning = false;
@@ -93,9 +93,6 @@ namespace AS.Hardware
                         }catch(Exception)
                         {
                             paramsQueue.Clear();
-                        }
-                        finally
-                        {
                             isRunning = false;
                         }
                     }
