@@ -82,6 +82,10 @@ namespace AS.Tests
         public void DeleteKeepsTheFirstTwoAccounts()
         {
             int id = AddUser("deleted", "pw");
+            Assert.Equal(-1000, (int)app.Post("/api/user/delete", ("user_id", id.ToString()))["code"]);
+            Assert.Equal(-1000, (int)app.Post("/api/user/modified-username", ("user_id", id.ToString()), ("username", "renamed"))["code"]);
+            Assert.Equal(-1000, (int)app.Post("/api/user/change-password", ("user_id", id.ToString()), ("new_password", "x"))["code"]);
+            app.Login("deleted", "pw");
             foreach (var userId in new[] { "1", "2", id.ToString() })
                 Assert.Equal(0, (int)app.PostAs(Admin, "/api/user/delete", ("user_id", userId))["code"]);
             var users = app.GetAs(app.Login("factory", "factory"), "/api/user/all")["data"];

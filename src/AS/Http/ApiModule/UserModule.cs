@@ -48,6 +48,10 @@ namespace AS.Http
 
             Post<string>("/modified-username", parameters =>
             {
+                if (GetCurrentUser() == null)
+                {
+                    return Error(-1, "未登录");
+                }
                 int userId = Request.Form["user_id"];
                 string username = Request.Form["username"];
                 User user = App.ServiceProvider.GetService<IUserService>().ModifiedUsername(userId, username);
@@ -62,6 +66,10 @@ namespace AS.Http
                 User user = new User();
                 if (String.IsNullOrEmpty(originalPassword) && !String.IsNullOrEmpty(newPassword))
                 {
+                    if (GetCurrentUser() == null)
+                    {
+                        return Error(-1, "未登录");
+                    }
                     user = App.ServiceProvider.GetService<IUserService>().ChangeOtherPassword(userId, newPassword);
                 }
                 else
@@ -74,6 +82,10 @@ namespace AS.Http
 
             Post<string>("/delete", parameters =>
             {
+                if (GetCurrentUser() == null)
+                {
+                    return Error(-1, "未登录");
+                }
                 int userId = Request.Form["user_id"];
                 List<int> users = new List<int>();
                 if (userId != 1 && userId != 2)
