@@ -52,7 +52,7 @@ namespace AS.Http
 
             mergeParams(requestParams, ctx);
 
-            HttpLog.Log($"{ctx.Request.Method} {ctx.Request.Url}\n{JsonConvert.SerializeObject(requestParams)}\n");
+            HttpLog.Log($"{ctx.Request.Method} {ctx.Request.Url}\n{MaskParams(requestParams)}\n");
             return null;
         }
 
@@ -67,8 +67,16 @@ namespace AS.Http
             HttpLog.Log($"接口调用完成 {ctx.Request.Method} {ctx.Request.Url}\n请求ID: {ctx.Parameters["request_id"]}\n" +
                 $"开始时间: {ctx.Parameters["start_at"]}\n" +
                 $"结束时间: {HttpLog.GetCurTime()}\n" +
-                $"请求参数: {JsonConvert.SerializeObject(requestParams)}\n" +
+                $"请求参数: {MaskParams(requestParams)}\n" +
                 $"返回结果: {Encoding.UTF8.GetString(ms.ToArray())}\n");
+        }
+
+        private static string MaskParams(Dictionary<string, string> requestParams)
+        {
+            var masked = requestParams.ToDictionary(p => p.Key, p =>
+                p.Key.IndexOf("pass", StringComparison.OrdinalIgnoreCase) >= 0 ||
+                p.Key.IndexOf("pwd", StringComparison.OrdinalIgnoreCase) >= 0 ? "******" : p.Value);
+            return JsonConvert.SerializeObject(masked);
         }
 
         protected Dictionary<string, string> mergeParams(Dictionary<string, string> requestParams, NancyContext ctx)
