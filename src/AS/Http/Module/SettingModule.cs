@@ -113,7 +113,6 @@ namespace AS.Http
                     return Failure(-1, "数据传输错误");
 
                 DateTime dateTime = TimeUtil.GetDateTime(time);
-                dateTime = dateTime.AddDays(1);
                 bool result = TimeUtil.SetDataTime(dateTime);
                 if (!result)
                 {
