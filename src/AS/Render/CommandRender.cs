@@ -16,6 +16,7 @@ namespace AS.Render
             int stepCount = 0;
             foreach (var item in this.record.StepReport)
             {
+                stepCount++;
             }
             int pages = (int)Math.Ceiling(stepCount * 1.0 / this.perPageCount);
             return pages;
