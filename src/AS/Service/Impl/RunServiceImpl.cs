@@ -98,13 +98,13 @@ namespace AS.Service.Impl
             if (!string.IsNullOrEmpty(startDate))
             {
                 conditions.Add(" created_at >= ? ");
-                args.Add(startDate);
+                args.Add(TimeUtil.GetUnixTime(startDate));
             }
 
             if (!string.IsNullOrEmpty(finishDate))
             {
                 conditions.Add(" created_at <= ? ");
-                args.Add(finishDate + " 23:59:59");
+                args.Add(TimeUtil.GetUnixTime(finishDate + " 23:59:59"));
             }
 
             if (conditions.Count > 0)
