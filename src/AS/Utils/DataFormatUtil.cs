@@ -6,7 +6,7 @@ namespace AS.Utils
     {
         public static List<int> StrToList(string idsStr)
         {
-            string[] idsArr = idsStr.Split(',');
+            string[] idsArr = idsStr.Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries);
             List<int> ids = new List<int>();
             for (int i = 0; i < idsArr.Length; i++)
             {
