@@ -357,7 +357,7 @@ namespace AS.Utils
                         try
                         {
                             br = new BinaryReader(File.Open(fileDialog.FileName, FileMode.Open));
-                            GlobalData.Protocols = JsonConvert.DeserializeObject<List<Protocol>>(br.ReadString());
+                            GlobalData.Protocols = new List<Protocol> { JsonConvert.DeserializeObject<Protocol>(br.ReadString()) };
                         }
                         catch(Exception error)
                         {
