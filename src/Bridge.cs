@@ -137,7 +137,7 @@ namespace AS.Hardware
         /// <param name="backData"></param>
         public List<int> FluoKWJCData(List<int> positions, int mDarkLight, int backData = 0)
         {
-            ExecResult execRes = FluoKWJC(positions, mDarkLight);
+            ExecResult execRes = FluoKWJC(positions, mDarkLight, backData);
             int testedWellCount = int.Parse(execRes.Data);
             List<int> readCurveData = new List<int>(48);
             while (isConnected)
@@ -145,6 +145,8 @@ namespace AS.Hardware
                 var _Fluo1000_Data = AS203_HandWare.ElementAt(GetHardwareId(HardwareType.FLUO1)).TD.m_Fluo1000_Data.Data;
                 if (_Fluo1000_Data.Fluo1000_is_Test == 0)
                 {
+                    readCurveData.Clear();
+                    testedWellCount = int.Parse(execRes.Data);
                     for (int i = 1; i <= Fluo1000_Funtion.Fluo1000_Well_X; i++)
                     {
                         if (_Fluo1000_Data.Fluo1000_Test_Knub[i] != 0 && _Fluo1000_Data.Fluo1000_Data_Arrived[i] != 0)
@@ -457,8 +459,8 @@ namespace AS.Hardware
             int ret = Run(() => { return JYKZB.JYKZB_Heat_Cover_CMD(Work_TD.TD1, 0, 0, 0); }, HardwareType.PCR, "PCR热盖停止加热", true, true, 3);
             if (ret >= 0)
             {
-                PCR_StopUploadTemperature();
                 isLidOn = false;
+                PCR_StopUploadTemperature();
             }
             return ret;
         }
