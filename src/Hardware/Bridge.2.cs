@@ -271,7 +271,7 @@ namespace AS.Hardware
         public int Z_Test_P(Work_TD workTd)
         {
             Debug.LogCommand($"Z_Test_P({workTd})");
-            return Run(() => Z_Test_P(workTd), workTd == Work_TD.TD1 ? HardwareType.Z1 : HardwareType.Z2,
+            return Run(() => Z_Funtion.Z_Test_P(workTd), workTd == Work_TD.TD1 ? HardwareType.Z1 : HardwareType.Z2,
                 $"Z{workTd}测试");
         }
 
