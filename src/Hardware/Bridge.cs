@@ -332,7 +332,7 @@ namespace AS.Hardware
             Debug.LogCommand("InitX2()");
 
             Instance.X2UseMoment(0);
-            if (Instance.X1_YDJC() == 1)
+            if (Instance.X2_YDJC() == 1)
             {
                 speed = 200;
             }
