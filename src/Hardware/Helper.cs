@@ -33,6 +33,10 @@ namespace AS.Hardware
                 Debug.Log(str, true);
                 ExecResult result = Bridge.Instance.SaveData(realNo, str);
                 Debug.Log("save " + realNo.ToString() + " :" + result.ToString(), true);
+                if (!result.IsSuccess())
+                {
+                    throw new Exception("保存数据失败: " + result.Message);
+                }
                 realNo++;
             }
         }
@@ -44,7 +48,7 @@ namespace AS.Hardware
             ushort noSt = 10;
             if (type == 1)
             {
-                noSt = 14;
+                noSt = 15;
             }
             for (ushort noO=noSt; noO <= 4+noSt; noO++)
             {
@@ -148,8 +152,8 @@ namespace AS.Hardware
                 if (xcSpeed > 0)
                 {
                     total += (distanceAir / xcSpeed) * 2 * cycleNumber;
+                    total += 5.0 / xcSpeed;
                 }
-                total += 5.0 / xcSpeed;
                 total += 0.5;
             }
 
