@@ -252,7 +252,18 @@ namespace AS.Render
 
                     }
 
-                    if (stepReport.MagnetOn == 0)
+                    if (stepReport.MagnetOn == 0 && cutoverCount == i)
+                    {
+                        tmpFormat1 += @"<tr>
+                                <td rowspan=1></td>
+                                <td rowspan=1>{{page2_magnetic}}</td>
+                                <td>{{page2_magnet}}</td>
+                                <td>{{page2_magnet_off}}</td>
+                                <td rowspan=1></td>
+                                <td rowspan=1></td>
+                            </tr>";
+                    }
+                    else if (stepReport.MagnetOn == 0)
                     {
                         tmpFormat1 += @"<tr>
                                 <td rowspan=1>{{page2_magnetic}}</td>
