@@ -65,12 +65,16 @@ namespace AS.Hardware {
             bool absolute = true;
             
             int timeout = 25;
+                int r1 = 0;
                 Thread t1 = new Thread(() => {
-                    Bridge.Instance.MoveZ1(z1Location, speed, acceleratedSpeed, absolute, true, false, moment);
+                    r1 = Bridge.Instance.MoveZ1(z1Location, speed, acceleratedSpeed, absolute, true, false, moment);
                 });
                 t1.Start();
-                Bridge.Instance.MoveZ2(z2Location, speed, acceleratedSpeed, absolute, true, false, moment);
+                int r2 = Bridge.Instance.MoveZ2(z2Location, speed, acceleratedSpeed, absolute, true, false, moment);
                 t1.Join();
+                if (r1 < 0 || r2 < 0) {
+                    return error($@"MoveZ1Z2执行失败, Z1返回:{r1} Z2返回:{r2}");
+                }
             return success();
         }
 
@@ -86,7 +90,7 @@ namespace AS.Hardware {
             t1.Start();
 
             Thread t2 = new Thread(() => {
-                res1 = Bridge.Instance.MoveZ2(z2Location, speed, acceleratedSpeed, absolute, true, false, moment);
+                res2 = Bridge.Instance.MoveZ2(z2Location, speed, acceleratedSpeed, absolute, true, false, moment);
             });
             t2.Start();
 
@@ -94,6 +98,9 @@ namespace AS.Hardware {
             
             t1.Join();
             t2.Join();
+            if (res1 < 0 || res2 < 0 || res3 < 0) {
+                return error($@"MoveZ1Z2Z3执行失败, Z1返回:{res1} Z2返回:{res2} Z3返回:{res3}");
+            }
             return success();
         }
         private void checkMoment(HardwareType hardwareType,int moment) {
@@ -135,6 +142,9 @@ namespace AS.Hardware {
             } else if (hardwareType == HardwareType.Z4) {
                 
                 Instance.Z4UseMoment(moment == -1? defaultMoment : moment);
+            } else if (hardwareType == HardwareType.Z2Qy) {
+                
+                Instance.Z2QyUseMoment(moment == -1 ? defaultMoment : moment);
             } 
         }
         
