@@ -195,7 +195,7 @@ namespace AS.Hardware
 
                         var index = GetHardwareId(HardwareType.FZB);
 
-                        if (AS203_HandWare[index].TD.m_FZB_Data.m_FZB_SOS_Stop_Stat == 0)
+                        if (index >= 0 && AS203_HandWare[index].TD.m_FZB_Data.m_FZB_SOS_Stop_Stat == 0)
                         {
                             break;
                         }
