@@ -258,15 +258,21 @@ namespace AS.Hardware
                 AS.Hardware.Bridge.Instance.InitZ1Speed((int)zSpeed, accelerateSpeed);
 
             AS.Hardware.Bridge.Instance.InitYYQ1Speed(yyqSpeed, xiyeAccelerateSpeed);
+            int zResult = 0;
             Thread t1 = new Thread(() =>
             {
                 if (distance > 0)
-                    Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, targetLocation), HardwareType.Z1, $"Z1移动绝对 {targetLocation}");
+                    zResult = Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, targetLocation), HardwareType.Z1, $"Z1移动绝对 {targetLocation}");
             });
             t1.Start();
             Thread.Sleep(100);
             int result = Run(() => MAgreement_AS203.P_Funtion.YYQ_XiYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, volume), HardwareType.YYQ1, $"YYQ1吸液相对 {volume}");
             t1.Join();
+
+            if (zResult < 0 || result < 0)
+            {
+                return error($"YYQ1吸液移动失败, Z1返回:{zResult}, YYQ1返回:{result}");
+            }
 
             return success(null);
         }
@@ -281,14 +287,20 @@ namespace AS.Hardware
             if (distance > 0)
                 AS.Hardware.Bridge.Instance.InitZ1Speed((int)zSpeed, accelerateSpeed);
             AS.Hardware.Bridge.Instance.InitYYQ1Speed(yyqSpeed, xiyeAccelerateSpeed);
+            int zResult = 0;
             Thread t1 = new Thread(() =>
             {
                 if (distance > 0)
-                    Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, targetLocation), HardwareType.Z1, $"Z1移动绝对 {targetLocation}");
+                    zResult = Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, targetLocation), HardwareType.Z1, $"Z1移动绝对 {targetLocation}");
             });
             t1.Start();
             int result = Run(() => MAgreement_AS203.P_Funtion.YYQ_ZhuYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD1, volume), HardwareType.YYQ1, $"YYQ1注液相对 {volume}");
             t1.Join();
+
+            if (zResult < 0 || result < 0)
+            {
+                return error($"YYQ1注液移动失败, Z1返回:{zResult}, YYQ1返回:{result}");
+            }
 
             return success(null);
         }
@@ -304,15 +316,21 @@ namespace AS.Hardware
             if (distance > 0)
                 AS.Hardware.Bridge.Instance.InitZ2Speed((int)zSpeed, accelerateSpeed);
             AS.Hardware.Bridge.Instance.InitYYQ2Speed(yyqSpeed, xiyeAccelerateSpeed);
+            int zResult = 0;
             Thread t1 = new Thread(() =>
             {
                 if (distance > 0)
-                    Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, targetLocation), HardwareType.Z2, $"Z2移动绝对 {targetLocation}");
+                    zResult = Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, targetLocation), HardwareType.Z2, $"Z2移动绝对 {targetLocation}");
             });
             t1.Start();
             Thread.Sleep(100);
             int result = Run(() => MAgreement_AS203.P_Funtion.YYQ_XiYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, volume), HardwareType.YYQ2, $"YYQ2吸液相对 {volume}");
             t1.Join();
+
+            if (zResult < 0 || result < 0)
+            {
+                return error($"YYQ2吸液移动失败, Z2返回:{zResult}, YYQ2返回:{result}");
+            }
 
             return success(null);
         }
@@ -326,15 +344,20 @@ namespace AS.Hardware
             if (zSpeed < minMoveSpeed) zSpeed = minMoveSpeed;
             if (distance > 0) Instance.InitZ2Speed((int)zSpeed, accelerateSpeed);
             AS.Hardware.Bridge.Instance.InitYYQ2Speed(yyqSpeed, xiyeAccelerateSpeed);
+            int zResult = 0;
             Thread t1 = new Thread(() =>
             {
                 if (distance > 0)
-                    Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, targetLocation), HardwareType.Z2, $"Z2移动绝对 {targetLocation}");
+                    zResult = Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, targetLocation), HardwareType.Z2, $"Z2移动绝对 {targetLocation}");
             });
             t1.Start();
             int result = Run(() => MAgreement_AS203.P_Funtion.YYQ_ZhuYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD2, volume), HardwareType.YYQ2, $"YYQ2吸液相对 {volume}");
             long t2 = Debug.GetCurTimestamps();
             t1.Join();
+            if (zResult < 0 || result < 0)
+            {
+                return error($"YYQ2注液移动失败, Z2返回:{zResult}, YYQ2返回:{result}");
+            }
             return success(null);
         }
 
@@ -349,15 +372,21 @@ namespace AS.Hardware
             if (distance > 0) AS.Hardware.Bridge.Instance.InitZ3Speed((int)zSpeed, accelerateSpeed);
 
             AS.Hardware.Bridge.Instance.InitYYQ3Speed(yyqSpeed, xiyeAccelerateSpeed);
+            int zResult = 0;
             Thread t1 = new Thread(() =>
             {
                 if (distance > 0)
-                    Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD3, targetLocation), HardwareType.Z3, $"Z3移动绝对 {targetLocation}");
+                    zResult = Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD3, targetLocation), HardwareType.Z3, $"Z3移动绝对 {targetLocation}");
             });
             t1.Start();
             Thread.Sleep(100);
             int result = Run(() => MAgreement_AS203.P_Funtion.YYQ_XiYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD3, volume, 0), HardwareType.YYQ3, $"YYQ3吸液相对 {volume}");
             t1.Join();
+
+            if (zResult < 0 || result < 0)
+            {
+                return error($"YYQ3吸液移动失败, Z3返回:{zResult}, YYQ3返回:{result}");
+            }
 
             return success(null);
         }
@@ -371,27 +400,38 @@ namespace AS.Hardware
             if (zSpeed < minMoveSpeed) zSpeed = minMoveSpeed;
             if (distance > 0) Instance.InitZ3Speed((int)zSpeed, accelerateSpeed);
             AS.Hardware.Bridge.Instance.InitYYQ3Speed(yyqSpeed, xiyeAccelerateSpeed);
+            int zResult = 0;
             Thread t1 = new Thread(() =>
             {
                 if (distance > 0)
-                    Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD3, targetLocation), HardwareType.Z3, $"Z3移动绝对 {targetLocation}");
+                    zResult = Run(() => MAgreement_AS203.Z_Funtion.Z_Yidong_JueDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD3, targetLocation), HardwareType.Z3, $"Z3移动绝对 {targetLocation}");
             });
             t1.Start();
             int result = Run(() => MAgreement_AS203.P_Funtion.YYQ_ZhuYie_XianDui(MAgreement_AS203.AS203_SYS_.Work_TD.TD3, volume, 0), HardwareType.YYQ3, $"YYQ3注液相对 {volume}");
             t1.Join();
+
+            if (zResult < 0 || result < 0)
+            {
+                return error($"YYQ3注液移动失败, Z3返回:{zResult}, YYQ3返回:{result}");
+            }
 
             return success(null);
         }
 
         public ExecResult YYQ12_Clear()
         {
+            int result1 = 0;
             Thread t1 = new Thread(() =>
             {
-                AS.Hardware.Bridge.Instance.YYQ1_Clear();
+                result1 = AS.Hardware.Bridge.Instance.YYQ1_Clear();
             });
             t1.Start();
-            AS.Hardware.Bridge.Instance.YYQ2_Clear();
+            int result2 = AS.Hardware.Bridge.Instance.YYQ2_Clear();
             t1.Join();
+            if (result1 < 0 || result2 < 0)
+            {
+                return error($"清空泵失败, YYQ1返回:{result1}, YYQ2返回:{result2}");
+            }
             return success(null);
         }
     }
