@@ -157,6 +157,7 @@ namespace AS.Tests
             int from = app.Mark();
             Run(steps);
             app.WaitFor(RunNotify.CODE_RUN_COMMAND_START, from, m => StepMessage(m, steps[0]), 60);
+            Assert.Equal(-1, (int)Run(steps)["code"]);
 
             // the door opened during the run pauses it
             Stub_Door_Open(1);

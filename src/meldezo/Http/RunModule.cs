@@ -235,6 +235,11 @@ namespace AS.Http
                     run_step_ids1.Add(int.Parse(steps[i]));
                 }
 
+                if (runManager != null && !runManager.IsStop)
+                {
+                    return Failure(-1, "程序正在运行");
+                }
+
                 runManager = new RunManager(protocol_id, start_step_id, run_step_ids1, sample_number, sample_info, false);
 
                 var user = App.ServiceProvider.GetService<IUserService>().GetById(GetCurrentUser().Id);
