@@ -361,6 +361,7 @@ namespace AS.Report
                 {
                     if (process.Start())//开始进程
                     {
+                        Task<string> readTask = process.StandardOutput.ReadToEndAsync();
                         if (seconds == 0)
                         {
                             process.WaitForExit();//这里无限等待进程结束
@@ -369,7 +370,7 @@ namespace AS.Report
                         {
                             process.WaitForExit(seconds); //等待进程结束，等待时间为指定的毫秒
                         }
-                        output = process.StandardOutput.ReadToEnd();//读取进程的输出
+                        output = readTask.Result;//读取进程的输出
                     }
                 }
                 catch
