@@ -967,23 +967,19 @@ namespace AS.Service.Impl
             }
             else if ("creator_name".Equals(collation) && order == 0)
             {
-                var ConverstssssCreator = protocols.OrderByDescending(tmpProtocol => tmpProtocol.CreatorName).ToList();
-                newProtocols = ConverstssssCreator;
+                newProtocols = protocols.OrderByDescending(tmpProtocol => tmpProtocol.CreatorName).ToList();
             }
             else if ("creator_name".Equals(collation) && order == 1)
             {
-                var ConverstssssCreator = protocols.OrderBy(tmpProtocol => tmpProtocol.CreatorName).ToList();
-                newProtocols = ConverstssssCreator;
+                newProtocols = protocols.OrderBy(tmpProtocol => tmpProtocol.CreatorName).ToList();
             }
             else if ("protocol_name".Equals(collation) && order == 0)
             {
-                var ConverstssssName = protocols.OrderByDescending(tmpProtocol => tmpProtocol.Name).ToList();
-                newProtocols = ConverstssssName;
+                newProtocols = protocols.OrderByDescending(tmpProtocol => tmpProtocol.Name).ToList();
             }
             else if ("protocol_name".Equals(collation) && order == 1)
             {
-                var ConverstssssName = protocols.OrderBy(tmpProtocol => tmpProtocol.Name).ToList();
-                newProtocols = ConverstssssName;
+                newProtocols = protocols.OrderBy(tmpProtocol => tmpProtocol.Name).ToList();
             }
             else
             {
