@@ -224,7 +224,7 @@ namespace AS.Hardware
                     WKBTemperature.ReachTargets[10] = data.TD_FY_Wendu_OK[10] == 1;
                     WKBTemperature.ReachTargets[11] = data.TD_FY_Wendu_OK[11] == 1;
 
-                    TriggerNotify(6, "温度上报", null);
+                    TriggerNotify(Notify.CODE_WKB_REPORT_TEMPERATURE, "温度上报", null);
 
                     Thread.Sleep(1000);
                     Instance.WKB_HeartBeat();

@@ -204,7 +204,7 @@ namespace AS.Http
                     Task.Run(() => {
                         Thread.Sleep(1000);
                         Bridge.Instance.isOpenDoor = true;
-                        MessageUtil.SendMessage(new Notify(12, "开门成功"));
+                        MessageUtil.SendMessage(new Notify(Notify.CODE_FZB_DOOR_OPEN, "开门成功"));
                     });
                     return Success(null, "操作成功");
                 }
@@ -222,7 +222,7 @@ namespace AS.Http
                     Task.Run(() => {
                         Thread.Sleep(1000);
                         Bridge.Instance.isOpenDoor = false;
-                        MessageUtil.SendMessage(new Notify(13, "关门成功"));
+                        MessageUtil.SendMessage(new Notify(Notify.CODE_FZB_DOOR_CLOSE, "关门成功"));
                     });
                     return Success(null, "操作成功");
                 }

@@ -98,7 +98,7 @@ namespace AS.Hardware
 
             AS203_SYS_.Round_Get_HandWare_stat_OFF = true;
             AS203_SYS_.SM1_ReadData_OFF = true;
-            TriggerNotify(25, "disconnected", null);
+            TriggerNotify(Notify.CODE_DISCONNECT_NOTIFY, "disconnected", null);
             hardwareBooted = false;
             isBooting = false;
         }
@@ -158,7 +158,7 @@ namespace AS.Hardware
                 
             }
             if (notOnlineDevices.Count > 0) {
-                Instance.TriggerNotify(4104, "部分硬件不在线", notOnlineDevices);
+                Instance.TriggerNotify(Notify.CODE_HARDWARE_NOT_ONLINE, "部分硬件不在线", notOnlineDevices);
             }
 
             if (isWatchErrorCode) return;
@@ -657,7 +657,7 @@ namespace AS.Hardware
             {
                 string msg = "下位机初始化失败:" + er.Message;
                 Debug.Log("初始化异常: " + msg, true);
-                TriggerNotify(4101, msg, null);
+                TriggerNotify(Notify.CODE_HARDWARE_BOOT_FAILED, msg, null);
                 stopHeartbeat();
                 return error(msg);
             }

@@ -291,7 +291,7 @@ namespace AS.Hardware
             while (AS203_HandWare[hardwareIdTemp].TD.m_Fireware.m_UpData_OK == 0)
             {
                 double progress = AS203_HandWare[hardwareIdTemp].TD.m_Fireware.m_Updata_Step;
-                TriggerNotify(22, "升级进度" + progress, progress);
+                TriggerNotify(Notify.CODE_UPGRADE_PROGRESS, "升级进度" + progress, progress);
                 Thread.Sleep(200);
             }
 
@@ -367,7 +367,7 @@ namespace AS.Hardware
                 {
                     Debug.Log("USB掉线", true);
 
-                    TriggerNotify(4098, "设备的USB 被 拔出 ，请插回USB 再重新连接 !", null);
+                    TriggerNotify(Notify.CODE_HARDWARE_USB_ERROR, "设备的USB 被 拔出 ，请插回USB 再重新连接 !", null);
 
                     AS203_SYS_.Round_Get_HandWare_stat_OFF = true;
                     isConnected = false;
@@ -378,7 +378,7 @@ namespace AS.Hardware
                 int fzbIndex = GetHardwareId(HardwareType.FZB);
                 if (fzbIndex == -999)
                 {
-                    TriggerNotify(4105, "辅助板不在线", null);
+                    TriggerNotify(Notify.CODE_HARDWARE_FZB_NOTONLINE, "辅助板不在线", null);
 
                     AS203_SYS_.Round_Get_HandWare_stat_OFF = true;
                     isConnected = false;
@@ -392,7 +392,7 @@ namespace AS.Hardware
 
                     if (lastSosStopStat != 0 && AS203_HandWare[fzbIndex].TD.m_FZB_Data.m_FZB_SOS_Stop_Stat == 0)
                     {
-                        TriggerNotify(4106, "机器急停中", null);
+                        TriggerNotify(Notify.CODE_HARDWARE_FZB_STOP, "机器急停中", null);
                         AS203_SYS_.Round_Get_HandWare_stat_OFF = true;
                         isConnected = false;
                         break;
@@ -468,7 +468,7 @@ namespace AS.Hardware
                     if (onlineCount > 0 && salfCount == onlineCount)
                     {
                         Thread.Sleep(3000);
-                        TriggerNotify(2, "硬件自检完成");
+                        TriggerNotify(Notify.CODE_HARDWARE_SELF_CHECK_COMPLETE, "硬件自检完成");
                         Debug.Log($"开始初始化 {salfCount} {onlineCount}", true);
                         Task.Run(() =>
                         {
@@ -574,7 +574,7 @@ namespace AS.Hardware
                     Debug.Log($"[{actionName}] 返回 {result} 耗时 {elapse} 毫秒", true);
                 }
 
-                TriggerNotify(1, message);
+                TriggerNotify(Notify.CODE_RUN_LOG, message);
 
                 heartbeatAt = Debug.GetCurTimestamps();
 
@@ -707,7 +707,7 @@ namespace AS.Hardware
 
         
 
-            TriggerNotify(4097, string.Format("硬件{0}异常, Code:", hardwareType) + errorInfo.HardErrorCode, errorInfo);
+            TriggerNotify(Notify.CODE_HARDWARE_ERROR_NOTIFY, string.Format("硬件{0}异常, Code:", hardwareType) + errorInfo.HardErrorCode, errorInfo);
         }
 
         private AS203_SYS_.HardwareErrorInfo parseHardErrorInfoByErrorCode(ulong code)

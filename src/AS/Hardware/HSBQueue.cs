@@ -29,7 +29,7 @@ namespace AS.Hardware
                         
                         if(lastHsbStat > 0 && hsbStat == 0)//全部运行完成
                         {
-                            Bridge.Instance.TriggerNotify(5, "核酸板运行完成", currentParams);
+                            Bridge.Instance.TriggerNotify(Notify.CODE_HSB_RUN_COMPLETE, "核酸板运行完成", currentParams);
                             isRunning = false;
                         }
                         lastHsbStat = hsbStat;
@@ -79,14 +79,14 @@ namespace AS.Hardware
                             }
                             if (!isSucc)
                             {
-                                Bridge.Instance.TriggerNotify(8198, "核酸板发送参数失败", nextParams);
+                                Bridge.Instance.TriggerNotify(Notify.CODE_RUN_HSB_SEND_PARAMS_ERROR, "核酸板发送参数失败", nextParams);
                                 throw new Exception("核酸板发送参数失败");
                             }
 
                             ExecResult ret2 = Bridge.Instance.HSBRun();
                             if (!ret2.IsSuccess())
                             {
-                                Bridge.Instance.TriggerNotify(8199, "核酸板运行失败", nextParams);
+                                Bridge.Instance.TriggerNotify(Notify.CODE_RUN_HSB_RUN_ERROR, "核酸板运行失败", nextParams);
                                 throw new Exception("核酸板运行失败");
                             }
                             paramsQueue.RemoveAt(0);
