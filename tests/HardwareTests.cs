@@ -91,7 +91,7 @@ namespace AS.Tests
             try
             {
                 Assert.Equal(-1, Bridge.Instance.MoveY1(100));
-                var error = app.WaitFor(4097, from, m => (string)m["data"]["Hardware"] == "Y1" && (int)m["data"]["ErrorCode"] == -1);
+                var error = app.WaitFor(Notify.CODE_HARDWARE_ERROR_NOTIFY, from, m => (string)m["data"]["Hardware"] == "Y1" && (int)m["data"]["ErrorCode"] == -1);
                 Assert.Equal(64UL, (ulong)error["data"]["HardErrorCode"]);
                 Assert.Contains("E114", (string)error["data"]["descZh"]);
                 Assert.Equal(0, Bridge.Instance.GetY1Location());
@@ -109,7 +109,7 @@ namespace AS.Tests
         {
             int from = app.Mark();
             Stub_Usb_Plug(0);
-            app.WaitFor(4098, from);
+            app.WaitFor(Notify.CODE_HARDWARE_USB_ERROR, from);
             Assert.True(SpinWait.SpinUntil(() => !Bridge.Instance.isConnected, 5000));
             Assert.Equal(-65535, Bridge.Instance.SetLamp(1));
 
@@ -119,7 +119,7 @@ namespace AS.Tests
             Bridge.Instance.Reconnect();
             var update = app.WaitFor(App.CODE_HARDWARE_UPDATE, from);
             Assert.Contains(update["data"]["hardware"], h => (string)h["Name"] == "Y2" && !(bool)h["IsOnline"]);
-            Assert.Contains("Y2", (string)app.WaitFor(4101, from)["message"]);
+            Assert.Contains("Y2", (string)app.WaitFor(Notify.CODE_HARDWARE_BOOT_FAILED, from)["message"]);
             // the failed boot stops the heartbeat, which then drops the connection
             Assert.True(SpinWait.SpinUntil(() => !Bridge.Instance.isConnected, 10000));
             Thread.Sleep(1000);

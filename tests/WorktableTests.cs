@@ -83,10 +83,10 @@ namespace AS.Tests
             Assert.Equal(0, (int)app.Get("/api/worktable/get-door-state")["data"]);
             int from = app.Mark();
             app.Simulated(HttpMethod.Post, "/api/worktable/open-door");
-            app.WaitFor(12, from);
+            app.WaitFor(Notify.CODE_FZB_DOOR_OPEN, from);
             Assert.Equal(1, (int)app.Simulated(HttpMethod.Get, "/api/worktable/get-door-state")["data"]);
             app.Simulated(HttpMethod.Post, "/api/worktable/close-door");
-            app.WaitFor(13, from);
+            app.WaitFor(Notify.CODE_FZB_DOOR_CLOSE, from);
             Assert.Equal(0, (int)app.Simulated(HttpMethod.Get, "/api/worktable/get-door-state")["data"]);
         }
     }
