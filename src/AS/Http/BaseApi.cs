@@ -74,8 +74,7 @@ namespace AS.Http
         private static string MaskParams(Dictionary<string, string> requestParams)
         {
             var masked = requestParams.ToDictionary(p => p.Key, p =>
-                p.Key.IndexOf("pass", StringComparison.OrdinalIgnoreCase) >= 0 ||
-                p.Key.IndexOf("pwd", StringComparison.OrdinalIgnoreCase) >= 0 ? "******" : p.Value);
+                p.Key.IndexOf("pass", StringComparison.OrdinalIgnoreCase) >= 0 ? "******" : p.Value);
             return JsonConvert.SerializeObject(masked);
         }
 
