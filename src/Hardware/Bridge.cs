@@ -430,36 +430,38 @@ namespace AS.Hardware
 
         public ExecResult InitYYQ12()
         {
+            int r1 = 0;
             Thread thread = new Thread(() =>
             {
-                Instance.InitYYQ1();
+                r1 = Instance.InitYYQ1();
             });
             thread.Start();
 
-            Instance.InitYYQ2();
+            int r2 = Instance.InitYYQ2();
 
             thread.Join();
 
-
+            if (r1 < 0 || r2 < 0) return error($"InitYYQ12失败, YYQ1返回:{r1} YYQ2返回:{r2}");
                return success(null, "success");
         }
         
         public ExecResult InitYYQ123()
         {
+            int r1 = 0, r2 = 0;
             Thread thread = new Thread(() =>
             {
-                Instance.InitYYQ1();
+                r1 = Instance.InitYYQ1();
             });
             thread.Start();
             Thread thread2 = new Thread(() =>
             {
-                Instance.InitYYQ2();
+                r2 = Instance.InitYYQ2();
             });
             thread2.Start();
-            Instance.InitYYQ3();
+            int r3 = Instance.InitYYQ3();
             thread.Join();
             thread2.Join();
-
+            if (r1 < 0 || r2 < 0 || r3 < 0) return error($"InitYYQ123失败, YYQ1返回:{r1} YYQ2返回:{r2} YYQ3返回:{r3}");
 
                return success(null, "success");
         }
