@@ -282,7 +282,7 @@ namespace AS.Hardware
                 {
                     double v1 = (s * h1);
                     double v2 = V - v1;
-                    double c = 2.0 / 3 * Math.Pow(r, 3);
+                    double c = Math.Pow(b, 3.0) - 3 * v2 * b * b / (Math.PI * r * r);
                     if(c < 0)
                     {
                         return 0;
