@@ -148,6 +148,25 @@ namespace AS.Tests
             Assert.Equal("success", (string)app.WaitFor(32776, from, m => (string)m["message"] != "", seconds: 120)["message"]);
             var pdf = PdfReader.Open(GlobalData.PdfPath, PdfDocumentOpenMode.Import);
             Assert.True(pdf.PageCount >= 2);
+
+            // a converter that writes no page fails the export, and the progress stops with it
+            string converter = Path.Combine(Common.APP_DATA_DIR, "Report", "tool", "bin", "wkhtmltopdf.exe");
+            string working = File.ReadAllText(converter);
+            File.WriteAllText(converter, "#!/bin/sh\nexit 1\n");
+            try
+            {
+                from = app.Mark();
+                Assert.Equal(0, (int)app.PostAs(Admin, "/api/run/report-export", ("run_ids", runId.ToString()))["code"]);
+                Assert.Equal("error", (string)app.WaitFor(32776, from, m => (string)m["message"] != "", seconds: 60)["message"]);
+                from = app.Mark();
+                Thread.Sleep(1000);
+                lock (app.Messages)
+                    Assert.DoesNotContain(app.Messages.Skip(from), m => (int)m["code"] == 32776);
+            }
+            finally
+            {
+                File.WriteAllText(converter, working);
+            }
         }
 
         [Fact]

@@ -116,8 +116,13 @@ namespace AS.Report
                         {
                             File.Delete(pagePdfPath);
                         }
+                        int times = 0;
                         while (!File.Exists(pagePdfPath))
                         {
+                            if (++times > 10)
+                            {
+                                throw new Exception("报告页面生成失败，请重试");
+                            }
                             ExecuteFile(wkBin, arguments, 5);
                             Thread.Sleep(50);
                         }
@@ -151,6 +156,13 @@ namespace AS.Report
                     tmpOkIndex = okIndex;
                     Thread.Sleep(20);
                 }
+                foreach (Task task in tasks)
+                {
+                    if (task != null && task.IsFaulted)
+                    {
+                        throw task.Exception.InnerException;
+                    }
+                }
                 
                 double total = 0;
 
@@ -181,6 +193,11 @@ namespace AS.Report
             {
                 HttpLog.Log("导出报告异常: " + e.Message, true);
                 notify(totalPages + 3, totalPages + 3, "导出失败: " + e.Message);
+                setTarget(100);
+                while (now < 100)
+                {
+                    Thread.Sleep(50);
+                }
                 return false;
             }
             finally
