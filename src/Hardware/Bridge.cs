@@ -441,7 +441,7 @@ namespace AS.Hardware
 
             thread.Join();
 
-            if (r1 < 0 || r2 < 0) return error($"InitYYQ12失败, YYQ1返回:{r1} YYQ2返回:{r2}");
+            if (r1 < 0 || r2 < 0) return error($"InitYYQ12执行失败, YYQ1返回:{r1} YYQ2返回:{r2}");
                return success(null, "success");
         }
         
@@ -461,7 +461,7 @@ namespace AS.Hardware
             int r3 = Instance.InitYYQ3();
             thread.Join();
             thread2.Join();
-            if (r1 < 0 || r2 < 0 || r3 < 0) return error($"InitYYQ123失败, YYQ1返回:{r1} YYQ2返回:{r2} YYQ3返回:{r3}");
+            if (r1 < 0 || r2 < 0 || r3 < 0) return error($"InitYYQ123执行失败, YYQ1返回:{r1} YYQ2返回:{r2} YYQ3返回:{r3}");
 
                return success(null, "success");
         }
